@@ -1,0 +1,938 @@
+namespace IT6302
+{
+    using AxisAnalogLibrary;
+    using AxisDigitalLibrary;
+    using DevComponents.DotNetBar;
+    using System;
+    using System.IO;
+    using System.Threading;
+    using System.Windows.Forms;
+    using System.Xml;
+
+    public partial class IT6302Form : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Pressing the button toggles the run state. A Magenta color table is how a running
+        /// program is marked, so the color is the state flag here.
+        /// </summary>
+        private void RunPCProgram()
+        {
+            if (btnProgramRun.ColorTable == eButtonColor.Magenta)
+            {
+                // The worker thread is stopped before the UI and output are reset, so the thread
+                // cannot write to the instrument after the output is closed.
+                CloseProgramThread();
+                StopProgramRun();
+            }
+            else
+            {
+                btnProgramRun.ColorTable = eButtonColor.Magenta;
+                btnProgramRun.Text = (string)FlanguageList["Stop"];
+                // The output is switched on before the worker starts, so the first program step is
+                // applied to a live output.
+                OpenOutput();
+                // Only one program thread may exist at a time. If a reference is still held, no
+                // second thread is started, even though the button already shows Stop.
+                if (FProgramThread == null)
+                {
+                    FProgramThread = new Thread(new ParameterizedThreadStart(ProgramThread));
+                    // As a background thread, it cannot keep the process alive when the form
+                    // closes.
+                    FProgramThread.IsBackground = true;
+                    // The worker receives the ProgramData object itself, not a snapshot. Edits
+                    // made while it runs are visible to it.
+                    FProgramThread.Start(FSetParamter.ProgramData);
+                    SetProgramRunFormStatue(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds a go/no-go row with default values. The columns are: 0 step number, 1 set mode, 2
+        /// setting, 3 measured value, 4 measured type, 5 max, 6 min, 7 delay in seconds, 8
+        /// pass/fail text. The defaults judge a voltage between 0 and 10 after a 1-second delay, at
+        /// a setting of 1.
+        /// </summary>
+        private void GoNGAddRow()
+        {
+            int rowIndex = this.grdGONG.Rows.Add();
+            this.grdGONG.Rows[rowIndex].Cells[1].Value = "V";
+            this.grdGONG.Rows[rowIndex].Cells[2].Value = 1;
+            this.grdGONG.Rows[rowIndex].Cells[3].Value = 0;
+            this.grdGONG.Rows[rowIndex].Cells[4].Value = "V";
+            this.grdGONG.Rows[rowIndex].Cells[5].Value = 10;
+            this.grdGONG.Rows[rowIndex].Cells[6].Value = 0;
+            this.grdGONG.Rows[rowIndex].Cells[7].Value = 1;
+            this.grdGONG.Rows[rowIndex].Cells[8].Value = "";
+        }
+
+        /// <summary>
+        /// Renumbers column 0 from 1 upward, so step numbers stay contiguous after rows are added,
+        /// inserted, deleted or loaded. Example: three rows are numbered "1", "2", "3".
+        /// </summary>
+        private void SortGoNG()
+        {
+            for (int i = 1; i <= this.grdGONG.Rows.Count; i++)
+            {
+                this.grdGONG.Rows[i - 1].Cells[0].Value = i.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds lGoNGDataList from the grid rows. Column 3 (measured) and column 8 (result) are
+        /// not copied because they are run output. A null cell or an unparsable number throws, and
+        /// the empty catch swallows it. Any rows converted before that point stay in the list.
+        /// </summary>
+        private void SaveGONGData()
+        {
+            try
+            {
+                FSetParamter.lGoNGDataList.Clear();
+                for (int i = 0; i < grdGONG.RowCount; i++)
+                {
+                    CGONGData aItemData = new CGONGData();
+                    aItemData.sMode = grdGONG.Rows[i].Cells[1].Value.ToString();
+                    aItemData.fSetting = Convert.ToDouble(grdGONG.Rows[i].Cells[2].Value.ToString());
+                    aItemData.sType = grdGONG.Rows[i].Cells[4].Value.ToString();
+                    aItemData.fMax = Convert.ToDouble(grdGONG.Rows[i].Cells[5].Value.ToString());
+                    aItemData.fMin = Convert.ToDouble(grdGONG.Rows[i].Cells[6].Value.ToString());
+                    aItemData.fDelay = Convert.ToDouble(grdGONG.Rows[i].Cells[7].Value.ToString());
+                    FSetParamter.lGoNGDataList.Add(aItemData);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Locks every control that could change the setup or start another run while a go/no-go
+        /// test is active. bRun false restores them.
+        /// </summary>
+        private void SetGoNGRunFormStatue(bool bRun)
+        {
+            this.grpHotKey.Enabled = !bRun;
+            this.btnScanRun.Enabled = !bRun;
+            this.btnProgramRun.Enabled = !bRun;
+            this.btnGONGAdd.Enabled = !bRun;
+            this.btnGONGInsert.Enabled = !bRun;
+            this.btnGONGDelete.Enabled = !bRun;
+            this.grdGONG.Enabled = !bRun;
+            this.btnGoNGImport.Enabled = !bRun;
+            this.btnGoNGExport.Enabled = !bRun;
+            this.knobSetVValue.Enabled = !bRun;
+            this.knobSetAValue.Enabled = !bRun;
+            this.panSetStatues.Enabled = !bRun;
+            this.btnLoadParamter.Enabled = !bRun;
+            this.btnSaveParamter.Enabled = !bRun;
+            // At the start of a run, old measured values and verdicts are blanked, so every result
+            // shown belongs to this run.
+            if (bRun)
+            {
+                for (int i = 0; i < grdGONG.RowCount; i++)
+                {
+                    grdGONG.Rows[i].Cells[3].Value = "";
+                    grdGONG.Rows[i].Cells[8].Value = "";
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs on the UI thread through Invoke. It copies the live meter reading into column 3 and
+        /// judges it against the row's limits. sMode here is the row's measured type (column 4),
+        /// not its set mode.
+        /// </summary>
+        private void UpdateGoNGMeasureValueThread(string sMode, int iRow)
+        {
+            try
+            {
+                // A type other than "V" or "I" leaves column 3 unchanged, so the verdict uses
+                // whatever value is already in that cell.
+                if (sMode == "V")
+                {
+                    grdGONG.Rows[iRow].Cells[3].Value = edtMeasureV.Value;
+                }
+                else if (sMode == "I")
+                {
+                    grdGONG.Rows[iRow].Cells[3].Value = edtMeasureA.Value;
+                }
+                double fMeasure = Convert.ToDouble(grdGONG.Rows[iRow].Cells[3].Value);
+                double fMax = Convert.ToDouble(grdGONG.Rows[iRow].Cells[5].Value);
+                double fMin = Convert.ToDouble(grdGONG.Rows[iRow].Cells[6].Value);
+                // Both limits are inclusive. With Min 0 and Max 10, a reading of 10.000 passes and
+                // 10.001 fails. If Min is greater than Max, every reading fails.
+                if ((fMeasure >= fMin) && (fMeasure <= fMax))
+                {
+                    grdGONG.Rows[iRow].Cells[8].Value = (string)FlanguageList["PASS"];
+                }
+                else
+                {
+                    grdGONG.Rows[iRow].Cells[8].Value = (string)FlanguageList["NOPASS"];
+                }
+                // Selects and scrolls to the row just judged, so progress stays visible on long
+                // tables.
+                grdGONG.Rows[iRow].Selected = true;
+                grdGONG.FirstDisplayedScrollingRowIndex = iRow;
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Restores the idle UI and switches the output off. The thread reference is only cleared
+        /// here, not aborted, because this is reached from the thread's own completion path.
+        /// </summary>
+        private void StopGoNGRun()
+        {
+            this.btnGONGRun.ColorTable = eButtonColor.Office2007WithBackground;
+            this.btnGONGRun.Text = (string)FlanguageList["Run"];
+            this.SetGoNGRunFormStatue(false);
+            this.FGONGThread = null;
+            CloseOutput();
+        }
+
+        /// <summary>
+        /// Matches the UpdateMeterValue delegate signature, so the worker can invoke the stop
+        /// sequence on the UI thread.
+        /// </summary>
+        private void updateGongStopThread()
+        {
+            StopGoNGRun();
+        }
+
+        /// <summary>
+        /// The worker for the go/no-go test. For each row it applies the setting, shows the set
+        /// value, reads and judges once, waits fDelay seconds, then reads and judges again. The
+        /// second verdict overwrites the first, so the final result reflects the settled output.
+        /// </summary>
+        private void GoNGThread(object obj)
+        {
+            try
+            {
+                // obj must be a List<CGONGData>. Any other type throws, and the outer empty catch
+                // ends the thread silently.
+                System.Collections.Generic.List<CGONGData> data = (System.Collections.Generic.List<CGONGData>)obj;
+                int ret = 0;
+                int iOutput = 0;
+                for (int j = 0; j < data.Count; j++)
+                {
+                    CGONGData aData = data[j];
+                    try
+                    {
+                        ret = 0;
+                        // Instrument calls are serialized through LockSession. The finally
+                        // releases it even if a set call throws, so other threads are not blocked
+                        // forever.
+                        GlobalVariable.LockSession.WaitOne();
+                        if (aData.sMode == "I")
+                        {
+                            string sValue = aData.fSetting.ToString();
+                            // ToString uses the current culture, and the instrument is sent a dot
+                            // decimal. Example: with FsDecimalPoint ",", 1,5 is sent as "1.5".
+                            sValue = sValue.Replace(FsDecimalPoint, ".");
+                            ret = IteVirtualLayerClass.ItePow_SetCurrent(this.FiHardwareAddr, "", sValue);
+                            // iOutput tells updateSetValueThread which set value to refresh: 1 for
+                            // current and 0 for voltage.
+                            iOutput = 1;
+                        }
+                        else if (aData.sMode == "V")
+                        {
+                            string sValue = aData.fSetting.ToString();
+                            sValue = sValue.Replace(FsDecimalPoint, ".");
+                            ret = IteVirtualLayerClass.ItePow_SetVoltage(this.FiHardwareAddr, "", sValue);
+                            iOutput = 0;
+                        }
+                        // A 50 ms pause inside the lock gives the instrument time after the set
+                        // command before another thread can use the session.
+                        Thread.Sleep(50);
+                    }
+                    finally { GlobalVariable.LockSession.Set(); }
+                    // A zero return from the set call ends the whole run early. A row whose mode
+                    // is neither "I" nor "V" also leaves ret at 0 and stops the run.
+                    if (ret == 0)
+                    {
+                        break;
+                    }
+                    // The InvokeRequired checks matter because UI updates must run on the UI
+                    // thread. Called from that thread, these updates are skipped.
+                    if (this.InvokeRequired)
+                    {
+                        UpdateSetValue aMyUpdateSetValue = new UpdateSetValue(this.updateSetValueThread);
+
+                        // The setting is passed twice, filling both value arguments of the
+                        // UpdateSetValue delegate.
+                        this.Invoke(aMyUpdateSetValue, new object[] { iOutput, aData.fSetting, aData.fSetting });
+                    }
+                    if (this.InvokeRequired)
+                    {
+                        UpdateGoNGMeasureValue aMyUpdateGoNGMeasureValue = new UpdateGoNGMeasureValue(this.UpdateGoNGMeasureValueThread);
+
+                        // j is passed as the grid row index, which assumes the data list and grid
+                        // rows are in the same order. SaveGONGData builds them that way.
+                        this.Invoke(aMyUpdateGoNGMeasureValue, new object[] { aData.sType, j });
+                    }
+                    // The delay is in seconds and is converted to whole milliseconds by
+                    // truncation. Example: 1.5 becomes 1500 ms, and 0.0004 becomes 0. A negative
+                    // delay other than -1 ms makes Thread.Sleep throw.
+                    Thread.Sleep((int)(aData.fDelay * 1000));
+                    if (this.InvokeRequired)
+                    {
+                        UpdateGoNGMeasureValue aMyUpdateGoNGMeasureValue = new UpdateGoNGMeasureValue(this.UpdateGoNGMeasureValueThread);
+
+                        this.Invoke(aMyUpdateGoNGMeasureValue, new object[] { aData.sType, j });
+                    }
+                }
+                // This is reached only when the loop ends without an exception: after the last row
+                // or after an early break. It resets the UI and closes the output. If the thread
+                // is aborted, this call does not happen.
+                if (this.InvokeRequired)
+                {
+                    UpdateMeterValue aMyUpdateMeterValue = new UpdateMeterValue(this.updateGongStopThread);
+                    this.Invoke(aMyUpdateMeterValue);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Aborts the go/no-go worker, if any. An abort can land while LockSession is held, but the
+        /// finally in the worker still releases it.
+        /// </summary>
+        private void CloseGoNGThread()
+        {
+            if (FGONGThread != null)
+            {
+                FGONGThread.Abort();
+                FGONGThread = null;
+            }
+        }
+
+        /// <summary>
+        /// Copies all three editors into FSetParamter before saving, so the XML reflects what is on
+        /// screen.
+        /// </summary>
+        private void SaveCurrentSet()
+        {
+            this.SaveFastSet();
+            this.SaveProgramData();
+            this.SaveGONGData();
+        }
+
+        /// <summary>
+        /// Writes the full parameter set as XML with a root ParamterData and the children HotKey,
+        /// Scan, Program and GONG. The existing file is deleted first. If Save then fails, the old
+        /// file is already gone and the error is only shown in a message box.
+        /// </summary>
+        private void SaveParamterToXML(string sFileName)
+        {
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                if (File.Exists(sFileName))
+                {
+                    File.Delete(sFileName);
+                }
+                XmlNode xmlParamter = doc.CreateElement("ParamterData");
+                doc.AppendChild(xmlParamter);
+
+                XmlElement xmlHotKey = doc.CreateElement("HotKey");
+                XmlElement xmlHotKeyV = doc.CreateElement("V");
+                XmlElement cValue;
+                // Eight voltage and eight current presets are written, although only four hotkey
+                // buttons are labelled on load.
+                for (int i = 0; i < 8; i++)
+                {
+                    cValue = doc.CreateElement("Value");
+                    // Numbers are written with culture-sensitive ToString. A file saved under a
+                    // comma-decimal culture must be read under the same culture, because the
+                    // loader also uses the current culture.
+                    cValue.SetAttribute("Value", this.FSetParamter.fHotKeyV[i].ToString());
+                    xmlHotKeyV.AppendChild(cValue);
+                }
+                xmlHotKey.AppendChild(xmlHotKeyV);
+                XmlElement xmlHotKeyA = doc.CreateElement("A");
+                for (int i = 0; i < 8; i++)
+                {
+                    cValue = doc.CreateElement("Value");
+                    cValue.SetAttribute("Value", this.FSetParamter.fHotKeyA[i].ToString());
+                    xmlHotKeyA.AppendChild(cValue);
+                }
+                xmlHotKey.AppendChild(xmlHotKeyA);
+                xmlParamter.AppendChild(xmlHotKey);
+                //Append Scan Data
+                XmlElement xmlScanData = doc.CreateElement("Scan");
+                foreach (CScanData aItemData in this.FSetParamter.lScanDataList)
+                {
+                    cValue = doc.CreateElement("Value");
+                    cValue.SetAttribute("Type", aItemData.sType);
+                    cValue.SetAttribute("Start", aItemData.fStart.ToString());
+                    cValue.SetAttribute("Stop", aItemData.fStop.ToString());
+                    cValue.SetAttribute("Step", aItemData.fStep.ToString());
+                    cValue.SetAttribute("Delay", aItemData.fDelay.ToString());
+                    cValue.SetAttribute("Loop", aItemData.iLoop.ToString());
+                    xmlScanData.AppendChild(cValue);
+                }
+                xmlParamter.AppendChild(xmlScanData);
+                //Append Program Data
+                XmlElement xmlProgram = doc.CreateElement("Program");
+                // Mode and LoopCount are attributes on Program, and each step is a Value child.
+                // The loader relies on this layout.
+                xmlProgram.SetAttribute("Mode", this.FSetParamter.ProgramData.iMode.ToString());
+                xmlProgram.SetAttribute("LoopCount", this.FSetParamter.ProgramData.iLoopCount.ToString());
+                foreach (CProgramListData aItemData in this.FSetParamter.ProgramData.lProgramDataList)
+                {
+                    cValue = doc.CreateElement("Value");
+                    cValue.SetAttribute("VValue", aItemData.fVValue.ToString());
+                    cValue.SetAttribute("AValue", aItemData.fAValue.ToString());
+                    cValue.SetAttribute("Delay", aItemData.fDelay.ToString());
+                    cValue.SetAttribute("Unit", aItemData.sUnit);
+                    xmlProgram.AppendChild(cValue);
+                }
+                xmlParamter.AppendChild(xmlProgram);
+                //Append GoNG Data
+                XmlElement xmlGONGData = doc.CreateElement("GONG");
+                foreach (CGONGData aItemData in this.FSetParamter.lGoNGDataList)
+                {
+                    cValue = doc.CreateElement("Value");
+                    cValue.SetAttribute("Mode", aItemData.sMode);
+                    cValue.SetAttribute("Setting", aItemData.fSetting.ToString());
+                    cValue.SetAttribute("Type", aItemData.sType);
+                    cValue.SetAttribute("Max", aItemData.fMax.ToString());
+                    cValue.SetAttribute("Min", aItemData.fMin.ToString());
+                    cValue.SetAttribute("Delay", aItemData.fDelay.ToString());
+                    xmlGONGData.AppendChild(cValue);
+                }
+                xmlParamter.AppendChild(xmlGONGData);
+                doc.Save(sFileName);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Reads a file written by SaveParamterToXML into FSetParamter and the grids. A missing
+        /// file is silently ignored. A missing section node or a non-element child throws a
+        /// NullReferenceException or InvalidCastException, which goes to the message box. Sections
+        /// loaded before the failure stay applied.
+        /// </summary>
+        private void LoadXMLToParamter(string sFileName)
+        {
+            if (!File.Exists(sFileName))
+            {
+                return;
+            }
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.Load(sFileName);
+
+                XmlNode xmlParamter = doc.SelectSingleNode("ParamterData");
+                XmlNode xmlHotKey = xmlParamter.SelectSingleNode("HotKey");
+                XmlNode xmlHotKeyV = xmlHotKey.SelectSingleNode("V");
+                System.Xml.XmlNodeList nodeList = xmlHotKeyV.ChildNodes;
+                int i = 0;
+                // An empty Value attribute is skipped without advancing i, so later presets shift
+                // down one slot. More than eight children overrun the array, and the resulting
+                // exception is reported.
+                foreach (XmlNode xmlNode in nodeList)
+                {
+                    XmlElement xe = (XmlElement)xmlNode;
+                    string sValue = xe.GetAttribute("Value");
+                    if (sValue != "")
+                    {
+                        double fValue = Convert.ToDouble(sValue);
+                        // Every loaded preset is clamped to the instrument's voltage range.
+                        // Example: with a maximum of 30, a stored 35 loads as 30.
+                        if (fValue > FcMaxMinValue.fMaxVoltage)
+                        {
+                            this.FSetParamter.fHotKeyV[i++] = FcMaxMinValue.fMaxVoltage;
+                        }
+                        else if (fValue < FcMaxMinValue.fMinVoltage)
+                        {
+                            this.FSetParamter.fHotKeyV[i++] = FcMaxMinValue.fMinVoltage;
+                        }
+                        else
+                        {
+                            this.FSetParamter.fHotKeyV[i++] = fValue;
+                        }
+                    }
+                }
+                xmlHotKeyV = xmlHotKey.SelectSingleNode("A");
+                nodeList = xmlHotKeyV.ChildNodes;
+                i = 0;
+                foreach (XmlNode xmlNode in nodeList)
+                {
+                    XmlElement xe = (XmlElement)xmlNode;
+                    string sValue = xe.GetAttribute("Value");
+                    if (sValue != "")
+                    {
+                        double fValue = Convert.ToDouble(sValue);
+                        if (fValue > FcMaxMinValue.fMaxCurrent)
+                        {
+                            this.FSetParamter.fHotKeyA[i++] = FcMaxMinValue.fMaxCurrent;
+                        }
+                        else if (fValue < FcMaxMinValue.fMinCurrent)
+                        {
+                            this.FSetParamter.fHotKeyA[i++] = FcMaxMinValue.fMinCurrent;
+                        }
+                        else
+                        {
+                            this.FSetParamter.fHotKeyA[i++] = fValue;
+                        }
+                    }
+                }
+                // The first four presets are clamped again. This also covers slots that kept older
+                // values because the file had fewer entries. These four are then shown as button
+                // text, for example "12.000V/1.500A".
+                for (i = 0; i < 4; i++)
+                {
+                    if (this.FSetParamter.fHotKeyV[i] > FcMaxMinValue.fMaxVoltage)
+                    {
+                        this.FSetParamter.fHotKeyV[i] = FcMaxMinValue.fMaxVoltage;
+                    }
+                    else if (this.FSetParamter.fHotKeyV[i] < FcMaxMinValue.fMinVoltage)
+                    {
+                        this.FSetParamter.fHotKeyV[i] = FcMaxMinValue.fMinVoltage;
+                    }
+                    if (this.FSetParamter.fHotKeyA[i] > FcMaxMinValue.fMaxCurrent)
+                    {
+                        this.FSetParamter.fHotKeyA[i] = FcMaxMinValue.fMaxCurrent;
+                    }
+                    else if (this.FSetParamter.fHotKeyA[i] < FcMaxMinValue.fMinCurrent)
+                    {
+                        this.FSetParamter.fHotKeyA[i] = FcMaxMinValue.fMinCurrent;
+                    }
+                    string sValue = string.Format("{0:F3}V/{1:F3}A", this.FSetParamter.fHotKeyV[i], this.FSetParamter.fHotKeyA[i]);
+                    switch (i)
+                    {
+                        case 0:
+                            this.btnHotKey1.Text = sValue;
+                            break;
+                        case 1:
+                            this.btnHotKey2.Text = sValue;
+                            break;
+                        case 2:
+                            this.btnHotKey3.Text = sValue;
+                            break;
+                        case 3:
+                            this.btnHotKey4.Text = sValue;
+                            break;
+                    }
+                }
+                //LoadScan Data
+                XmlNode xmlScan = xmlParamter.SelectSingleNode("Scan");
+                nodeList = xmlScan.ChildNodes;
+                i = 0;
+                // The list and the grid are both cleared before the rows are filled. Each parsed
+                // row is added to both, so they stay index-aligned.
+                this.FSetParamter.lScanDataList.Clear();
+                this.grdScan.Rows.Clear();
+                foreach (XmlNode xmlNode in nodeList)
+                {
+                    CScanData cData = new CScanData();
+                    XmlElement xe = (XmlElement)xmlNode;
+                    string sValue = xe.GetAttribute("Type");
+                    if (sValue != "")
+                    {
+                        cData.sType = sValue;
+                    }
+                    sValue = xe.GetAttribute("Start");
+                    if (sValue != "")
+                    {
+                        // Start and Stop are clamped by Type. "V" (in any case) uses the voltage
+                        // limits and any other type uses the current limits. Type must be read
+                        // first, and if it is absent, cData.sType keeps its default and ToUpper
+                        // requires that default to be non-null.
+                        if (cData.sType.ToUpper() == "V")
+                        {
+                            double fValue = Convert.ToDouble(sValue);
+                            if (fValue > FcMaxMinValue.fMaxVoltage)
+                            {
+                                cData.fStart = FcMaxMinValue.fMaxVoltage;
+                            }
+                            else if (fValue < FcMaxMinValue.fMinVoltage)
+                            {
+                                cData.fStart = FcMaxMinValue.fMinVoltage;
+                            }
+                            else
+                            {
+                                cData.fStart = fValue;
+                            }
+                        }
+                        else
+                        {
+                            double fValue = Convert.ToDouble(sValue);
+                            if (fValue > FcMaxMinValue.fMaxCurrent)
+                            {
+                                cData.fStart = FcMaxMinValue.fMaxCurrent;
+                            }
+                            else if (fValue < FcMaxMinValue.fMinCurrent)
+                            {
+                                cData.fStart = FcMaxMinValue.fMinCurrent;
+                            }
+                            else
+                            {
+                                cData.fStart = fValue;
+                            }
+                        }
+                    }
+                    sValue = xe.GetAttribute("Stop");
+                    if (sValue != "")
+                    {
+                        if (cData.sType.ToUpper() == "V")
+                        {
+                            double fValue = Convert.ToDouble(sValue);
+                            if (fValue > FcMaxMinValue.fMaxVoltage)
+                            {
+                                cData.fStop = FcMaxMinValue.fMaxVoltage;
+                            }
+                            else if (fValue < FcMaxMinValue.fMinVoltage)
+                            {
+                                cData.fStop = FcMaxMinValue.fMinVoltage;
+                            }
+                            else
+                            {
+                                cData.fStop = fValue;
+                            }
+                        }
+                        else
+                        {
+                            double fValue = Convert.ToDouble(sValue);
+                            if (fValue > FcMaxMinValue.fMaxCurrent)
+                            {
+                                cData.fStop = FcMaxMinValue.fMaxCurrent;
+                            }
+                            else if (fValue < FcMaxMinValue.fMinCurrent)
+                            {
+                                cData.fStop = FcMaxMinValue.fMinCurrent;
+                            }
+                            else
+                            {
+                                cData.fStop = fValue;
+                            }
+                        }
+                    }
+                    // Step, Delay and Loop are not range-checked here.
+                    sValue = xe.GetAttribute("Step");
+                    if (sValue != "")
+                    {
+                        cData.fStep = Convert.ToDouble(sValue);
+                    }
+                    sValue = xe.GetAttribute("Delay");
+                    if (sValue != "")
+                    {
+                        cData.fDelay = Convert.ToDouble(sValue);
+                    }
+                    sValue = xe.GetAttribute("Loop");
+                    if (sValue != "")
+                    {
+                        cData.iLoop = Convert.ToInt32(sValue);
+                    }
+                    int RowIndex = this.grdScan.Rows.Add();
+                    this.grdScan.Rows[RowIndex].Cells[0].Value = cData.sType;
+                    this.grdScan.Rows[RowIndex].Cells[1].Value = cData.fStart.ToString();
+                    this.grdScan.Rows[RowIndex].Cells[2].Value = cData.fStop.ToString();
+                    this.grdScan.Rows[RowIndex].Cells[3].Value = cData.fStep.ToString();
+                    this.grdScan.Rows[RowIndex].Cells[4].Value = cData.fDelay.ToString();
+                    this.grdScan.Rows[RowIndex].Cells[5].Value = cData.iLoop.ToString();
+                    this.FSetParamter.lScanDataList.Add(cData);
+                }
+                //LoadProgram Data
+                XmlNode xmlProgram = xmlParamter.SelectSingleNode("Program");
+                string svValue = ((XmlElement)xmlProgram).GetAttribute("Mode");
+                if (svValue != "")
+                {
+                    this.FSetParamter.ProgramData.iMode = Convert.ToInt32(svValue);
+                    // Modes 0, 1 and 2 select Once, Repeat and Custom. Any other value is stored
+                    // but leaves the radio buttons unchanged.
+                    switch (this.FSetParamter.ProgramData.iMode)
+                    {
+                        case 0:
+                            this.rdbRunTimesOnce.Checked = true;
+                            break;
+                        case 1:
+                            this.rdbRunTimesRepeat.Checked = true;
+                            break;
+                        case 2:
+                            this.rdbRunTimesCustom.Checked = true;
+                            break;
+                    }
+                }
+                svValue = ((XmlElement)xmlProgram).GetAttribute("LoopCount");
+                if (svValue != "")
+                {
+                    this.FSetParamter.ProgramData.iLoopCount = Convert.ToInt32(svValue);
+                    this.edtRunTimes.Value = this.FSetParamter.ProgramData.iLoopCount;
+                }
+                nodeList = xmlProgram.ChildNodes;
+                this.FSetParamter.ProgramData.lProgramDataList.Clear();
+                this.grdProgram.Rows.Clear();
+                foreach (XmlNode xmlNode in nodeList)
+                {
+                    CProgramListData cData = new CProgramListData();
+                    XmlElement xe = (XmlElement)xmlNode;
+                    string sValue = xe.GetAttribute("VValue");
+                    if (sValue != "")
+                    {
+                        double fValue = Convert.ToDouble(sValue);
+                        if (fValue > FcMaxMinValue.fMaxVoltage)
+                        {
+                            cData.fVValue = FcMaxMinValue.fMaxVoltage;
+                        }
+                        else if (fValue < FcMaxMinValue.fMinVoltage)
+                        {
+                            cData.fVValue = FcMaxMinValue.fMinVoltage;
+                        }
+                        else
+                        {
+                            cData.fVValue = fValue;
+                        }
+                    }
+                    sValue = xe.GetAttribute("AValue");
+                    if (sValue != "")
+                    {
+                        double fValue = Convert.ToDouble(sValue);
+                        if (fValue > FcMaxMinValue.fMaxCurrent)
+                        {
+                            cData.fAValue = FcMaxMinValue.fMaxCurrent;
+                        }
+                        else if (fValue < FcMaxMinValue.fMinCurrent)
+                        {
+                            cData.fAValue = FcMaxMinValue.fMinCurrent;
+                        }
+                        else
+                        {
+                            cData.fAValue = fValue;
+                        }
+                    }
+                    sValue = xe.GetAttribute("Delay");
+                    if (sValue != "")
+                    {
+                        cData.fDelay = Convert.ToDouble(sValue);
+                    }
+                    sValue = xe.GetAttribute("Unit");
+                    // Unit is copied as-is. An absent attribute becomes an empty string, not null.
+                    cData.sUnit = sValue;
+                    int RowIndex = this.grdProgram.Rows.Add();
+                    // Column 0 is left empty and filled by SortProgram below.
+                    this.grdProgram.Rows[RowIndex].Cells[1].Value = cData.fVValue.ToString();
+                    this.grdProgram.Rows[RowIndex].Cells[2].Value = cData.fAValue.ToString();
+                    this.grdProgram.Rows[RowIndex].Cells[3].Value = cData.fDelay.ToString();
+                    this.grdProgram.Rows[RowIndex].Cells[4].Value = cData.sUnit;
+                    this.FSetParamter.ProgramData.lProgramDataList.Add(cData);
+                }
+                SortProgram();
+                //Load the GoNG Data
+                this.grdGONG.Rows.Clear();
+                XmlNode xmlGONG = xmlParamter.SelectSingleNode("GONG");
+                nodeList = xmlGONG.ChildNodes;
+                this.FSetParamter.lGoNGDataList.Clear();
+                this.grdGONG.Rows.Clear();
+                foreach (XmlNode xmlNode in nodeList)
+                {
+                    CGONGData cData = new CGONGData();
+                    XmlElement xe = (XmlElement)xmlNode;
+                    string sValue = xe.GetAttribute("Mode");
+                    if (sValue != "")
+                    {
+                        cData.sMode = sValue;
+                    }
+                    sValue = xe.GetAttribute("Setting");
+                    if (sValue != "")
+                    {
+                        double fValue = Convert.ToDouble(sValue);
+                        // Setting is clamped by Mode, mirroring the scan rows. Because Mode is
+                        // read first, the correct limits apply.
+                        if (cData.sMode.ToUpper() == "V")
+                        {
+                            if (fValue > FcMaxMinValue.fMaxVoltage)
+                            {
+                                cData.fSetting = FcMaxMinValue.fMaxVoltage;
+                            }
+                            else if (fValue < FcMaxMinValue.fMinVoltage)
+                            {
+                                cData.fSetting = FcMaxMinValue.fMinVoltage;
+                            }
+                            else
+                            {
+                                cData.fSetting = fValue;
+                            }
+                        }
+                        else
+                        {
+                            if (fValue > FcMaxMinValue.fMaxCurrent)
+                            {
+                                cData.fSetting = FcMaxMinValue.fMaxCurrent;
+                            }
+                            else if (fValue < FcMaxMinValue.fMinCurrent)
+                            {
+                                cData.fSetting = FcMaxMinValue.fMinCurrent;
+                            }
+                            else
+                            {
+                                cData.fSetting = fValue;
+                            }
+                        }
+                    }
+                    sValue = xe.GetAttribute("Type");
+                    if (sValue != "")
+                    {
+                        cData.sType = sValue;
+                    }
+                    // Max and Min are not clamped or ordered.
+                    sValue = xe.GetAttribute("Max");
+                    if (sValue != "")
+                    {
+                        cData.fMax = Convert.ToDouble(sValue);
+                    }
+                    sValue = xe.GetAttribute("Min");
+                    if (sValue != "")
+                    {
+                        cData.fMin = Convert.ToDouble(sValue);
+                    }
+                    sValue = xe.GetAttribute("Delay");
+                    if (sValue != "")
+                    {
+                        cData.fDelay = Convert.ToDouble(sValue);
+                    }
+                    int RowIndex = this.grdGONG.Rows.Add();
+                    grdGONG.Rows[RowIndex].Cells[1].Value = cData.sMode;
+                    grdGONG.Rows[RowIndex].Cells[2].Value = cData.fSetting.ToString();
+                    // The measured column starts at 0 and the verdict starts blank until a run
+                    // fills them.
+                    grdGONG.Rows[RowIndex].Cells[3].Value = 0;
+                    grdGONG.Rows[RowIndex].Cells[4].Value = cData.sType;
+                    grdGONG.Rows[RowIndex].Cells[5].Value = cData.fMax;
+                    grdGONG.Rows[RowIndex].Cells[6].Value = cData.fMin;
+                    grdGONG.Rows[RowIndex].Cells[7].Value = cData.fDelay;
+                    grdGONG.Rows[RowIndex].Cells[8].Value = "";
+                    this.FSetParamter.lGoNGDataList.Add(cData);
+                }
+                // Numbers the loaded steps starting from 1.
+                SortGoNG();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Loads interface text for sLanguage from Config\Language.xml beside the executable.
+        /// FlanguageList is replaced even when the result is null. In that case no labels change,
+        /// but later lookups such as the Run/Stop text will fail.
+        /// </summary>
+        public void UpdateUILanguage(string sLanguage)
+        {
+            try
+            {
+                string sFileName = System.Windows.Forms.Application.StartupPath + "\\Config\\Language.xml";
+                if (!File.Exists(sFileName))
+                {
+                    MessageBox.Show("Language.xml isn't Exists!");
+                    return;
+                }
+                FlanguageList = ReadUILanguage(sFileName, sLanguage);
+                if (FlanguageList != null)
+                {
+                    this.btnOnLine.Text = (string)FlanguageList["OnLine"];
+                    this.btnOffLine.Text = (string)FlanguageList["OffLine"];
+                    this.btnClearProtect.Text = (string)FlanguageList["ClearProtect"];
+                    this.btnLoadParamter.Text = (string)FlanguageList["LoadParamter"];
+                    this.btnSaveParamter.Text = (string)FlanguageList["SaveParamter"];
+                    this.lblOutputOn.Text = (string)FlanguageList["OutputOn"];
+                    this.lblOutputOff.Text = (string)FlanguageList["OutputOff"];
+                    this.lblVoltage.Text = (string)FlanguageList["Voltage"];
+                    this.lblCurrent.Text = (string)FlanguageList["Current"];
+                    this.tabFastSet.Text = (string)FlanguageList["FastSet"];
+                    this.grpHotKey.Text = (string)FlanguageList["HotKey"];
+                    this.grpScan.Text = (string)FlanguageList["Scan"];
+                    this.grdScan.Columns[0].HeaderText = (string)FlanguageList["Type"];
+                    // Unit suffixes are appended outside the translation, so they stay the same in
+                    // every language.
+                    this.grdScan.Columns[1].HeaderText = (string)FlanguageList["Start"] + "(V/A)";
+                    this.grdScan.Columns[2].HeaderText = (string)FlanguageList["Stop"] + "(V/A)";
+                    this.grdScan.Columns[3].HeaderText = (string)FlanguageList["Step"] + "(V/A)";
+                    this.grdScan.Columns[4].HeaderText = (string)FlanguageList["Delay"] + "(S)";
+                    this.grdScan.Columns[5].HeaderText = (string)FlanguageList["Loop"];
+                    this.btnScanAdd.Text = (string)FlanguageList["Add"];
+                    this.btnScanDelete.Text = (string)FlanguageList["Delete"];
+                    this.btnScanRun.Text = (string)FlanguageList["Run"];
+                    this.tabProgram.Text = (string)FlanguageList["Program"];
+                    this.grdProgram.Columns[0].HeaderText = (string)FlanguageList["Step"];
+                    this.grdProgram.Columns[1].HeaderText = (string)FlanguageList["Voltage"] + "(V)";
+                    this.grdProgram.Columns[2].HeaderText = (string)FlanguageList["Current"] + "(A)";
+                    this.grdProgram.Columns[3].HeaderText = (string)FlanguageList["Delay"];
+                    this.grdProgram.Columns[4].HeaderText = (string)FlanguageList["Unit"];
+                    this.btnProgramAdd.Text = (string)FlanguageList["Add"];
+                    this.btnProgramDelete.Text = (string)FlanguageList["Delete"];
+                    this.btnProgramInsert.Text = (string)FlanguageList["Insert"];
+                    this.btnProgramImport.Text = (string)FlanguageList["Import"];
+                    this.btnProgramExport.Text = (string)FlanguageList["Export"];
+                    this.btnProgramRun.Text = (string)FlanguageList["Run"];
+                    this.grpRunTimes.Text = (string)FlanguageList["RunTimes"];
+                    this.rdbRunTimesOnce.Text = (string)FlanguageList["Once"];
+                    this.rdbRunTimesRepeat.Text = (string)FlanguageList["Repeat"];
+                    this.rdbRunTimesCustom.Text = (string)FlanguageList["Custom"];
+                    this.tabGONG.Text = (string)FlanguageList["GONG"];
+                    this.grdGONG.Columns[0].HeaderText = (string)FlanguageList["Step"];
+                    this.grdGONG.Columns[1].HeaderText = (string)FlanguageList["Mode"];
+                    this.grdGONG.Columns[2].HeaderText = (string)FlanguageList["Set"] + "(V/A)";
+                    this.grdGONG.Columns[3].HeaderText = (string)FlanguageList["Measure"] + "(V/A)";
+                    this.grdGONG.Columns[4].HeaderText = (string)FlanguageList["Type"];
+                    this.grdGONG.Columns[5].HeaderText = (string)FlanguageList["Max"] + "(V/A)";
+                    this.grdGONG.Columns[6].HeaderText = (string)FlanguageList["Min"] + "(V/A)";
+                    this.grdGONG.Columns[7].HeaderText = (string)FlanguageList["Delay"] + "(S)";
+                    // The result column header reuses the "PASS" string.
+                    this.grdGONG.Columns[8].HeaderText = (string)FlanguageList["PASS"];
+                    this.btnGONGAdd.Text = (string)FlanguageList["Add"];
+                    this.btnGONGDelete.Text = (string)FlanguageList["Delete"];
+                    this.btnGONGInsert.Text = (string)FlanguageList["Insert"];
+                    this.btnGoNGImport.Text = (string)FlanguageList["Import"];
+                    this.btnGoNGExport.Text = (string)FlanguageList["Export"];
+                    this.btnGONGRun.Text = (string)FlanguageList["Run"];
+
+                    this.popResume.Text = (string)FlanguageList["Resume"];
+                    this.popZoomOut.Text = (string)FlanguageList["ZoomOut"];
+                    this.popZoomIn.Text = (string)FlanguageList["ZoomIn"];
+                    this.popPartialZoom.Text = (string)FlanguageList["PartialZoom"];
+                    this.popCurrentMenuResume.Text = (string)FlanguageList["Resume"];
+                    this.popCurrentMenuZoomOut.Text = (string)FlanguageList["ZoomOut"];
+                    this.popCurrentMenuZoomIn.Text = (string)FlanguageList["ZoomIn"];
+                    this.popCurrentMenuZoomBox.Text = (string)FlanguageList["PartialZoom"];
+                }
+            }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
+        }
+
+        /// <summary>
+        /// Does nothing while the Offline button is disabled, which this code treats as no session
+        /// being open. Otherwise all workers are stopped first, so none can use the session, and
+        /// then the instrument is returned to local control.
+        /// </summary>
+        public void CloseForm()
+        {
+            if (!this.btnOffLine.Enabled)
+            {
+                return;
+            }
+            CloseMeasureDataThread();
+            CloseScanThread();
+            CloseProgramThread();
+            CloseGoNGThread();
+            try
+            {
+                // The LocalMode call goes through the same lock as the workers, so it cannot
+                // interleave with a command still in progress.
+                GlobalVariable.LockSession.WaitOne();
+                IteVirtualLayerClass.ItePow_LocalMode(this.FiHardwareAddr);
+            }
+            finally { GlobalVariable.LockSession.Set(); }
+        }
+    }
+}
