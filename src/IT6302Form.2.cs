@@ -3,6 +3,7 @@ using System.Threading;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
+using System.Runtime.InteropServices;
 
 namespace IT6302
 {
@@ -1023,6 +1024,258 @@ namespace IT6302
             }
         }
 
+        [DllImport("kernel32.dll")]
+        private static extern int GetLocaleInfo(int Locale, int LCType, StringBuilder lpLCData, int cchData);
 
+        // Bits of the instrument's status register ("STAT:QUES?") that the status lights show.
+        private const UInt16 QuesCV = 1;
+        private const UInt16 QuesCC = 2;
+        private const UInt16 QuesOV = 4;
+        private const UInt16 QuesOT = 8;
+
+        private int FiHardwareAddr;
+        private int FiCurrentChannelNumber;
+        private CMeasureData FcMeasureData;
+        private CMaxMinValue FcMaxMinValue;
+        private CSetParamter FSetParamter;
+        private string FsDecimalPoint;
+        private char FsCSV;
+        private Dictionary<string, string> FlanguageList;
+        private bool FbFirstRun;
+        private bool FbKeyChangePosition;
+        private Thread FMeasureThread;
+        private Thread FScanThread;
+        private Thread FProgramThread;
+        private Thread FGONGThread;
+
+        /// <summary>
+        /// Online, the panels that set up and drive the instrument are unlocked and only OffLine
+        /// can be pressed; offline, only OnLine.
+        /// </summary>
+        private void SetOnLineMode(bool bOnLine)
+        {
+            this.btnOnLine.Enabled = !bOnLine;
+            this.btnOffLine.Enabled = bOnLine;
+            this.panelFastSet.Enabled = bOnLine;
+            this.SuperTabControl.Enabled = bOnLine;
+            this.panelGeneralSet.Enabled = bOnLine;
+            this.panSetStatues.Enabled = bOnLine;
+            this.btnClearProtect.Enabled = bOnLine;
+            this.btnLoadParamter.Enabled = bOnLine;
+            this.btnSaveParamter.Enabled = bOnLine;
+        }
+
+        /// <summary>
+        /// The knobs turn over the device's range and stand at its set values.
+        /// </summary>
+        private void SetControlParamterRange()
+        {
+            knobSetVValue.PositionMax = FcMaxMinValue.fMaxVoltage;
+            knobSetVValue.PositionMin = FcMaxMinValue.fMinVoltage;
+            knobSetVValue.Position = FcMaxMinValue.fSetVoltage;
+            knobSetAValue.PositionMax = FcMaxMinValue.fMaxCurrent;
+            knobSetAValue.PositionMin = FcMaxMinValue.fMinCurrent;
+            knobSetAValue.Position = FcMaxMinValue.fSetCurrent;
+        }
+
+        private void StartReadMeasureDataThread()
+        {
+            if (FMeasureThread == null)
+            {
+                FMeasureThread = new Thread(ReadMeasureDataThread);
+                FMeasureThread.IsBackground = true;
+                FMeasureThread.Start();
+            }
+        }
+
+        private void CloseMeasureDataThread()
+        {
+            if (FMeasureThread != null)
+            {
+                FMeasureThread.Abort();
+                FMeasureThread = null;
+            }
+        }
+
+        /// <summary>
+        /// The measurement worker: reads voltage, current and status into FcMeasureData and shows
+        /// them, five times a second. A failed read ends it and reports CommunicationError.
+        /// </summary>
+        private void ReadMeasureDataThread()
+        {
+            try
+            {
+                while (true)
+                {
+                    bool bResult = false;
+                    float fVoltage = 0;
+                    float fCurrent = 0;
+                    byte[] buff = new byte[255];
+                    try
+                    {
+                        GlobalVariable.LockSession.WaitOne();
+                        bResult = IteVirtualLayerClass.VtSURead(FiHardwareAddr, "MEAS:VOLT?", ref fVoltage) == 1
+                            && IteVirtualLayerClass.VtSIRead(FiHardwareAddr, "MEAS:CURR?", ref fCurrent) == 1
+                            && IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "STAT:QUES?", buff) == 1;
+                    }
+                    finally
+                    {
+                        GlobalVariable.LockSession.Set();
+                    }
+                    if (!bResult)
+                    {
+                        // The worker ends itself, so going offline has no thread to abort.
+                        FMeasureThread = null;
+                        this.Invoke(new UpdateCommnuicationError(this.updateCommnuicationErrorThread));
+                        return;
+                    }
+                    FcMeasureData.fVoltage = fVoltage;
+                    FcMeasureData.fCurrent = fCurrent;
+                    FcMeasureData.fPower = fVoltage * fCurrent;
+                    FcMeasureData.iQuesStatus = Convert.ToUInt16(Encoding.Default.GetString(buff).Trim('\0').Trim());
+                    this.Invoke(new UpdateMeterValue(this.updateMeterValueThread));
+                    Thread.Sleep(200);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void updateMeterValueThread()
+        {
+            edtMeasureV.Value = FcMeasureData.fVoltage;
+            edtMeasureA.Value = FcMeasureData.fCurrent;
+            pltVoltage.get_Channel(0).AddXElapsedSeconds(FcMeasureData.fVoltage);
+            pltCurrent.get_Channel(0).AddXElapsedSeconds(FcMeasureData.fCurrent);
+            ledCV.Active = (FcMeasureData.iQuesStatus & QuesCV) != 0;
+            ledCC.Active = (FcMeasureData.iQuesStatus & QuesCC) != 0;
+            ledOV.Active = (FcMeasureData.iQuesStatus & QuesOV) != 0;
+            ledOT.Active = (FcMeasureData.iQuesStatus & QuesOT) != 0;
+        }
+
+        private void updateCommnuicationErrorThread()
+        {
+            UnLinkDevice();
+            MessageBox.Show(FlanguageList["CommunicationError"]);
+        }
+
+        /// <summary>
+        /// Shows a value that a run has set: iMode 0 on the voltage knob, 1 on the current knob,
+        /// any other on both.
+        /// </summary>
+        private void updateSetValueThread(int iMode, double fV, double fA)
+        {
+            if (iMode != 1)
+            {
+                knobSetVValue.Position = fV;
+            }
+            if (iMode != 0)
+            {
+                knobSetAValue.Position = fA;
+            }
+        }
+
+        private void OpenOutput()
+        {
+            SetOutputState(true);
+        }
+
+        private void CloseOutput()
+        {
+            SetOutputState(false);
+        }
+
+        private void SetOutputState(bool bOn)
+        {
+            try
+            {
+                //Lock The Instument Thread
+                GlobalVariable.LockSession.WaitOne();
+                IteVirtualLayerClass.ItePow_SetOutputState(FiHardwareAddr, bOn ? "1" : "0");
+                Thread.Sleep(50);
+            }
+            finally
+            {
+                GlobalVariable.LockSession.Set();
+            }
+            // With FbFirstRun set, the switch shows the state without writing it again.
+            FbFirstRun = true;
+            switchOutputOnOff.Active = bOn;
+            FbFirstRun = false;
+        }
+
+        private void btnClearProtect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                //Lock The Instument Thread
+                GlobalVariable.LockSession.WaitOne();
+                if (IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "OUTP:PROT:CLE") == 0)
+                {
+                    MessageBox.Show(FlanguageList["CommunicationError"]);
+                }
+            }
+            finally
+            {
+                GlobalVariable.LockSession.Set();
+            }
+        }
+
+        private void pltVoltage_OnMouseDown(object sender, AxiPlotLibrary.IiPlotXEvents_OnMouseDownEvent e)
+        {
+            if (e.button == MouseButtons.Right)
+            {
+                popVoltageMenu.Show(pltVoltage, e.x, e.y);
+            }
+        }
+
+        private void pltCurrent_OnMouseDown(object sender, AxiPlotLibrary.IiPlotXEvents_OnMouseDownEvent e)
+        {
+            if (e.button == MouseButtons.Right)
+            {
+                popCurrentMenu.Show(pltCurrent, e.x, e.y);
+            }
+        }
+
+        private void popResume_Click(object sender, EventArgs e)
+        {
+            pltVoltage.Resume();
+        }
+
+        private void popZoomOut_Click(object sender, EventArgs e)
+        {
+            pltVoltage.ZoomOut();
+        }
+
+        private void popZoomIn_Click(object sender, EventArgs e)
+        {
+            pltVoltage.ZoomIn();
+        }
+
+        private void popPartialZoom_Click(object sender, EventArgs e)
+        {
+            pltVoltage.ZoomBox();
+        }
+
+        private void popCurrentMenuResume_Click(object sender, EventArgs e)
+        {
+            pltCurrent.Resume();
+        }
+
+        private void popCurrentMenuZoomOut_Click(object sender, EventArgs e)
+        {
+            pltCurrent.ZoomOut();
+        }
+
+        private void popCurrentMenuZoomIn_Click(object sender, EventArgs e)
+        {
+            pltCurrent.ZoomIn();
+        }
+
+        private void popCurrentMenuZoomBox_Click(object sender, EventArgs e)
+        {
+            pltCurrent.ZoomBox();
+        }
     }
 }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using IT9000InterfaceDll;
 using System.Threading;
+using System.Runtime.InteropServices;
 using DevComponents.DotNetBar;
 
 namespace IT6302
@@ -23,6 +23,44 @@ namespace IT6302
         /// holder must call Set afterwards or every later waiter blocks. Any thread can call Set.
         /// </summary>
         public static System.Threading.EventWaitHandle LockSession = new System.Threading.EventWaitHandle(true, System.Threading.EventResetMode.AutoReset);
+    }
+
+    /// <summary>
+    /// The instrument driver library. Each call returns 1 on success and 0 on failure.
+    /// </summary>
+    public static class IteVirtualLayerClass
+    {
+        private const string DriverLibrary = "IteVirtualLayer";
+
+        [DllImport(DriverLibrary)]
+        public static extern int ItePow_RemoteMode(int iAddr);
+
+        [DllImport(DriverLibrary)]
+        public static extern int ItePow_LocalMode(int iAddr);
+
+        [DllImport(DriverLibrary)]
+        public static extern int IteDC_ReadCmd(int iAddr, string sCmd, byte[] buff);
+
+        [DllImport(DriverLibrary)]
+        public static extern int IteDC_WriteCmd(int iAddr, string sCmd);
+
+        [DllImport(DriverLibrary)]
+        public static extern int ItePow_GetOutputState(int iAddr, byte[] buff);
+
+        [DllImport(DriverLibrary)]
+        public static extern int ItePow_SetOutputState(int iAddr, string sState);
+
+        [DllImport(DriverLibrary)]
+        public static extern int ItePow_SetVoltage(int iAddr, string sChannel, string sValue);
+
+        [DllImport(DriverLibrary)]
+        public static extern int ItePow_SetCurrent(int iAddr, string sChannel, string sValue);
+
+        [DllImport(DriverLibrary)]
+        public static extern int VtSURead(int iAddr, string sCmd, ref float fValue);
+
+        [DllImport(DriverLibrary)]
+        public static extern int VtSIRead(int iAddr, string sCmd, ref float fValue);
     }
 
     public class CMaxMinValue
