@@ -4,6 +4,7 @@ namespace IT6302
     using AxisDigitalLibrary;
     using DevComponents.DotNetBar;
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Threading;
     using System.Windows.Forms;
@@ -933,6 +934,483 @@ namespace IT6302
                 IteVirtualLayerClass.ItePow_LocalMode(this.FiHardwareAddr);
             }
             finally { GlobalVariable.LockSession.Set(); }
+        }
+
+        private void InitForm()
+        {
+            UpdateUILanguage("English");
+            SetOnLineMode(false);
+        }
+
+        /// <summary>
+        /// Reads the texts of one language from the language file: each child of the language's
+        /// element gives a Key and its Value. A language the file lacks gives null.
+        /// </summary>
+        private Dictionary<string, string> ReadUILanguage(string sFileName, string sLanguage)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(sFileName);
+            XmlNode xmlLanguage = doc.SelectSingleNode("Language/" + sLanguage);
+            if (xmlLanguage == null)
+            {
+                return null;
+            }
+            Dictionary<string, string> languageList = new Dictionary<string, string>();
+            foreach (XmlNode xmlNode in xmlLanguage.ChildNodes)
+            {
+                XmlElement xe = (XmlElement)xmlNode;
+                languageList[xe.GetAttribute("Key")] = xe.GetAttribute("Value");
+            }
+            return languageList;
+        }
+
+        /// <summary>
+        /// Rebuilds lScanDataList from the scan grid, as SaveGONGData does for the go/no-go grid.
+        /// </summary>
+        private void SaveFastSet()
+        {
+            try
+            {
+                FSetParamter.lScanDataList.Clear();
+                for (int i = 0; i < grdScan.RowCount; i++)
+                {
+                    CScanData aItemData = new CScanData();
+                    aItemData.sType = grdScan.Rows[i].Cells[0].Value.ToString();
+                    aItemData.fStart = Convert.ToDouble(grdScan.Rows[i].Cells[1].Value.ToString());
+                    aItemData.fStop = Convert.ToDouble(grdScan.Rows[i].Cells[2].Value.ToString());
+                    aItemData.fStep = Convert.ToDouble(grdScan.Rows[i].Cells[3].Value.ToString());
+                    aItemData.fDelay = Convert.ToDouble(grdScan.Rows[i].Cells[4].Value.ToString());
+                    aItemData.iLoop = Convert.ToInt32(grdScan.Rows[i].Cells[5].Value.ToString());
+                    FSetParamter.lScanDataList.Add(aItemData);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// The scan worker: sends fStart toward fStop by fStep, never past fStop, as voltage (iMode
+        /// 0) or current, shows each value and holds it fDelay seconds; iLoop times over. A refused
+        /// setting ends the scan.
+        /// </summary>
+        private void ScanThread(object obj)
+        {
+            try
+            {
+                CScanThreadParmat aParamter = (CScanThreadParmat)obj;
+                CScanData aData = aParamter.data;
+                int iSteps = aData.fStep > 0 ? (int)Math.Floor(Math.Abs(aData.fStop - aData.fStart) / aData.fStep + 1e-9) : 0;
+                double fStep = aData.fStop >= aData.fStart ? aData.fStep : -aData.fStep;
+                int ret = 1;
+                for (int iLoop = 0; iLoop < aData.iLoop && ret == 1; iLoop++)
+                {
+                    for (int i = 0; i <= iSteps && ret == 1; i++)
+                    {
+                        double fValue = aData.fStart + i * fStep;
+                        try
+                        {
+                            GlobalVariable.LockSession.WaitOne();
+                            string sValue = string.Format("{0:F3}", fValue).Replace(FsDecimalPoint, ".");
+                            if (aParamter.iMode == 0)
+                            {
+                                ret = IteVirtualLayerClass.ItePow_SetVoltage(this.FiHardwareAddr, "", sValue);
+                            }
+                            else
+                            {
+                                ret = IteVirtualLayerClass.ItePow_SetCurrent(this.FiHardwareAddr, "", sValue);
+                            }
+                            Thread.Sleep(50);
+                        }
+                        finally { GlobalVariable.LockSession.Set(); }
+                        if (ret == 0)
+                        {
+                            break;
+                        }
+                        this.Invoke(new UpdateSetValue(this.updateSetValueThread), new object[] { aParamter.iMode, fValue, fValue });
+                        Thread.Sleep((int)(aData.fDelay * 1000));
+                    }
+                }
+                this.Invoke(new UpdateMeterValue(this.updateScanStopThread));
+            }
+            catch
+            {
+            }
+        }
+
+        private void updateScanStopThread()
+        {
+            StopScanRun();
+        }
+
+        private void CloseScanThread()
+        {
+            if (FScanThread != null)
+            {
+                FScanThread.Abort();
+                FScanThread = null;
+            }
+        }
+
+        private void StopScanRun()
+        {
+            this.btnScanRun.ColorTable = eButtonColor.Office2007WithBackground;
+            this.btnScanRun.Text = (string)FlanguageList["Run"];
+            this.SetScanRunFormStatue(false);
+            this.FScanThread = null;
+            CloseOutput();
+        }
+
+        /// <summary>
+        /// Locks every control that could change the setup or start another run while a scan runs.
+        /// </summary>
+        private void SetScanRunFormStatue(bool bRun)
+        {
+            this.grpHotKey.Enabled = !bRun;
+            this.btnScanAdd.Enabled = !bRun;
+            this.btnScanDelete.Enabled = !bRun;
+            this.grdScan.Enabled = !bRun;
+            this.btnProgramRun.Enabled = !bRun;
+            this.btnGONGRun.Enabled = !bRun;
+            this.knobSetVValue.Enabled = !bRun;
+            this.knobSetAValue.Enabled = !bRun;
+            this.panSetStatues.Enabled = !bRun;
+            this.btnLoadParamter.Enabled = !bRun;
+            this.btnSaveParamter.Enabled = !bRun;
+        }
+
+        /// <summary>
+        /// Adds a program step of 1 V, 1 A and 1 second.
+        /// </summary>
+        private void ProgramAddRow()
+        {
+            int rowIndex = this.grdProgram.Rows.Add();
+            this.grdProgram.Rows[rowIndex].Cells[1].Value = 1;
+            this.grdProgram.Rows[rowIndex].Cells[2].Value = 1;
+            this.grdProgram.Rows[rowIndex].Cells[3].Value = 1;
+            this.grdProgram.Rows[rowIndex].Cells[4].Value = "S";
+        }
+
+        private void SortProgram()
+        {
+            for (int i = 1; i <= this.grdProgram.Rows.Count; i++)
+            {
+                this.grdProgram.Rows[i - 1].Cells[0].Value = i.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds ProgramData from the run-times choice and the program grid, as SaveGONGData
+        /// does for the go/no-go grid.
+        /// </summary>
+        private void SaveProgramData()
+        {
+            try
+            {
+                if (rdbRunTimesOnce.Checked)
+                {
+                    FSetParamter.ProgramData.iMode = 0;
+                }
+                else if (rdbRunTimesRepeat.Checked)
+                {
+                    FSetParamter.ProgramData.iMode = 1;
+                }
+                else if (rdbRunTimesCustom.Checked)
+                {
+                    FSetParamter.ProgramData.iMode = 2;
+                }
+                FSetParamter.ProgramData.iLoopCount = edtRunTimes.Value;
+                FSetParamter.ProgramData.lProgramDataList.Clear();
+                for (int i = 0; i < grdProgram.RowCount; i++)
+                {
+                    CProgramListData aItemData = new CProgramListData();
+                    aItemData.fVValue = Convert.ToDouble(grdProgram.Rows[i].Cells[1].Value.ToString());
+                    aItemData.fAValue = Convert.ToDouble(grdProgram.Rows[i].Cells[2].Value.ToString());
+                    aItemData.fDelay = Convert.ToDouble(grdProgram.Rows[i].Cells[3].Value.ToString());
+                    aItemData.sUnit = grdProgram.Rows[i].Cells[4].Value.ToString();
+                    FSetParamter.ProgramData.lProgramDataList.Add(aItemData);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// The program worker: each step sets voltage and current, is shown, and holds for its
+        /// delay in hours (H), minutes (M) or seconds. Once (iMode 0) runs the steps one time,
+        /// Repeat (1) until stopped, Custom (2) iLoopCount times; a refused setting ends the run.
+        /// </summary>
+        private void ProgramThread(object obj)
+        {
+            try
+            {
+                CProgramData data = (CProgramData)obj;
+                int ret = 1;
+                for (int iPass = 1; ret == 1 && (data.iMode == 1 || iPass <= (data.iMode == 2 ? data.iLoopCount : 1)); iPass++)
+                {
+                    this.Invoke(new UpdateCurrentRow(this.updateProgramRunCountThread), new object[] { iPass });
+                    for (int i = 0; i < data.lProgramDataList.Count && ret == 1; i++)
+                    {
+                        CProgramListData aData = data.lProgramDataList[i];
+                        try
+                        {
+                            GlobalVariable.LockSession.WaitOne();
+                            ret = IteVirtualLayerClass.ItePow_SetVoltage(this.FiHardwareAddr, "", aData.fVValue.ToString().Replace(FsDecimalPoint, "."));
+                            Thread.Sleep(50);
+                            if (ret == 1)
+                            {
+                                ret = IteVirtualLayerClass.ItePow_SetCurrent(this.FiHardwareAddr, "", aData.fAValue.ToString().Replace(FsDecimalPoint, "."));
+                                Thread.Sleep(50);
+                            }
+                        }
+                        finally { GlobalVariable.LockSession.Set(); }
+                        if (ret == 0)
+                        {
+                            break;
+                        }
+                        this.Invoke(new UpdateCurrentRow(this.updateProgramCurrentRowThread), new object[] { i });
+                        this.Invoke(new UpdateSetValue(this.updateSetValueThread), new object[] { 2, aData.fVValue, aData.fAValue });
+                        double fUnit = aData.sUnit == "H" ? 3600000 : (aData.sUnit == "M" ? 60000 : 1000);
+                        Thread.Sleep((int)(aData.fDelay * fUnit));
+                    }
+                }
+                this.Invoke(new UpdateMeterValue(this.updateProgramStopThread));
+            }
+            catch
+            {
+            }
+        }
+
+        private void updateProgramCurrentRowThread(int iRow)
+        {
+            grdProgram.ClearSelection();
+            grdProgram.Rows[iRow].Selected = true;
+            grdProgram.FirstDisplayedScrollingRowIndex = iRow;
+        }
+
+        private void updateProgramRunCountThread(int iPass)
+        {
+            lblProgramRunCount.Text = iPass.ToString();
+        }
+
+        private void updateProgramStopThread()
+        {
+            StopProgramRun();
+        }
+
+        private void CloseProgramThread()
+        {
+            if (FProgramThread != null)
+            {
+                FProgramThread.Abort();
+                FProgramThread = null;
+            }
+        }
+
+        private void StopProgramRun()
+        {
+            this.btnProgramRun.ColorTable = eButtonColor.Office2007WithBackground;
+            this.btnProgramRun.Text = (string)FlanguageList["Run"];
+            this.SetProgramRunFormStatue(false);
+            this.FProgramThread = null;
+            CloseOutput();
+        }
+
+        /// <summary>
+        /// Locks every control that could change the setup or start another run while a program
+        /// runs.
+        /// </summary>
+        private void SetProgramRunFormStatue(bool bRun)
+        {
+            this.grpHotKey.Enabled = !bRun;
+            this.btnScanRun.Enabled = !bRun;
+            this.btnGONGRun.Enabled = !bRun;
+            this.btnProgramAdd.Enabled = !bRun;
+            this.btnProgramInsert.Enabled = !bRun;
+            this.btnProgramDelete.Enabled = !bRun;
+            this.grdProgram.Enabled = !bRun;
+            this.btnProgramImport.Enabled = !bRun;
+            this.btnProgramExport.Enabled = !bRun;
+            this.grpRunTimes.Enabled = !bRun;
+            this.knobSetVValue.Enabled = !bRun;
+            this.knobSetAValue.Enabled = !bRun;
+            this.panSetStatues.Enabled = !bRun;
+            this.btnLoadParamter.Enabled = !bRun;
+            this.btnSaveParamter.Enabled = !bRun;
+        }
+
+        private void btnProgramImport_Click(object sender, EventArgs e)
+        {
+            if (ImportTable(grdProgram, new int[] { 1, 2, 3, 4 }))
+            {
+                SortProgram();
+            }
+        }
+
+        private void btnProgramExport_Click(object sender, EventArgs e)
+        {
+            ExportTable(grdProgram, new int[] { 1, 2, 3, 4 });
+        }
+
+        private void btnGoNGImport_Click(object sender, EventArgs e)
+        {
+            if (ImportTable(grdGONG, new int[] { 1, 2, 4, 5, 6, 7 }))
+            {
+                SortGoNG();
+            }
+        }
+
+        private void btnGoNGExport_Click(object sender, EventArgs e)
+        {
+            ExportTable(grdGONG, new int[] { 1, 2, 4, 5, 6, 7 });
+        }
+
+        /// <summary>
+        /// Writes the given columns of each grid row as one line of a .csv file, separated by FsCSV.
+        /// </summary>
+        private void ExportTable(DataGridView grd, int[] iColumns)
+        {
+            SaveFileDialog sd1 = new SaveFileDialog();
+            sd1.Filter = "*.csv|*.csv";
+            if (sd1.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    using (StreamWriter sw = new StreamWriter(sd1.FileName))
+                    {
+                        foreach (DataGridViewRow row in grd.Rows)
+                        {
+                            string[] sValues = new string[iColumns.Length];
+                            for (int i = 0; i < iColumns.Length; i++)
+                            {
+                                sValues[i] = Convert.ToString(row.Cells[iColumns[i]].Value);
+                            }
+                            sw.WriteLine(string.Join(FsCSV.ToString(), sValues));
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
+            sd1.Dispose();
+        }
+
+        /// <summary>
+        /// Refills the grid from a .csv file written by ExportTable and brings its values into the
+        /// device's range, as loading a parameter file does. Returns whether the grid was refilled.
+        /// </summary>
+        private bool ImportTable(DataGridView grd, int[] iColumns)
+        {
+            bool bResult = false;
+            OpenFileDialog od1 = new OpenFileDialog();
+            od1.Filter = "*.csv|*.csv";
+            if (od1.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    string[] sLines = File.ReadAllLines(od1.FileName);
+                    grd.Rows.Clear();
+                    foreach (string sLine in sLines)
+                    {
+                        if (sLine.Trim() == "")
+                        {
+                            continue;
+                        }
+                        string[] sValues = sLine.Split(FsCSV);
+                        int iRow = grd.Rows.Add();
+                        for (int i = 0; i < iColumns.Length; i++)
+                        {
+                            grd.Rows[iRow].Cells[iColumns[i]].Value = sValues[i].Trim();
+                        }
+                    }
+                    CheckAndEditFormSetValue();
+                    bResult = true;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
+            od1.Dispose();
+            return bResult;
+        }
+
+        private void grdGONG_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            // The setting (column 2) follows the set mode in column 1; max and min (columns 5 and
+            // 6) follow the measured type in column 4. A row with another mode is not checked.
+            int iModeColumn;
+            switch (e.ColumnIndex)
+            {
+                case 2:
+                    iModeColumn = 1;
+                    break;
+                case 5:
+                case 6:
+                    iModeColumn = 4;
+                    break;
+                default:
+                    return;
+            }
+            double fMin, fMax;
+            string sMode = grdGONG.Rows[e.RowIndex].Cells[iModeColumn].Value.ToString();
+            if (sMode == "V")
+            {
+                fMin = FcMaxMinValue.fMinVoltage;
+                fMax = FcMaxMinValue.fMaxVoltage;
+            }
+            else if (sMode == "I")
+            {
+                fMin = FcMaxMinValue.fMinCurrent;
+                fMax = FcMaxMinValue.fMaxCurrent;
+            }
+            else
+            {
+                return;
+            }
+            string sValue = e.FormattedValue.ToString();
+            if (sValue == "")
+            {
+                MessageBox.Show(FlanguageList["ValueCanNotBeEmpty"]);
+                e.Cancel = true;
+                return;
+            }
+            double fValue = Convert.ToDouble(sValue);
+            if (fValue > fMax || fValue < fMin)
+            {
+                MessageBox.Show(FlanguageList["ValueRange"] + "[" + fMin + "-" + fMax + "]");
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// Hooks the V/I choice of the row being edited, so that a new choice takes effect at once.
+        /// </summary>
+        private void grdScan_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox cboMode = e.Control as ComboBox;
+            if (cboMode != null)
+            {
+                cboMode.SelectionChangeCommitted -= cboMode_SelectionChangeCommitted;
+                cboMode.SelectionChangeCommitted += cboMode_SelectionChangeCommitted;
+            }
+        }
+
+        private void grdGONG_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            grdScan_EditingControlShowing(sender, e);
+        }
+
+        /// <summary>
+        /// Commits a new V/I choice and brings the values into that mode's range.
+        /// </summary>
+        private void cboMode_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            ((IDataGridViewEditingControl)sender).EditingControlDataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            CheckAndEditFormSetValue();
         }
     }
 }
