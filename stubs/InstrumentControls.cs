@@ -457,7 +457,7 @@ namespace AxiPlotLibrary
             {
                 e.Graphics.DrawLines(Pens.Yellow, line.ToArray());
             }
-            string sScale = string.Format("{0:F1}-{1:F1} s   {2:F3}-{3:F3}", rc.X, rc.Right, rc.Y, rc.Bottom);
+            string sScale = string.Format("{0:F1} .. {1:F1} s   {2:F3} .. {3:F3}", rc.X, rc.Right, rc.Y, rc.Bottom);
             TextRenderer.DrawText(e.Graphics, sScale, Font, new Point(2, 2), Color.White);
             if (!FBox.IsEmpty)
             {

@@ -193,8 +193,14 @@ namespace IT6302.Tests
                 d.OnLine();
                 DataGridView grdScan = d.Get<DataGridView>("grdScan");
                 d.Click("btnScanAdd");
-                grdScan.CurrentCell = grdScan.Rows[0].Cells[0];
-                grdScan.BeginEdit(true);
+                // Two clicks on the V/I cell open its list, as a user's do.
+                Rectangle rc = grdScan.GetCellDisplayRectangle(0, 0, false);
+                for (int i = 0; i < 2; i++)
+                {
+                    FormDriver.Raise(grdScan, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, rc.X + 5, rc.Y + 5, 0));
+                    FormDriver.Raise(grdScan, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, rc.X + 5, rc.Y + 5, 0));
+                    d.Pump(100);
+                }
                 ComboBox cbo = (ComboBox)grdScan.EditingControl;
                 cbo.SelectedIndex = 1;
                 FormDriver.Raise(cbo, "OnSelectionChangeCommitted", EventArgs.Empty);
