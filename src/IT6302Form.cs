@@ -1005,7 +1005,7 @@ namespace IT6302
                 int ret = 1;
                 for (int iLoop = 0; iLoop < aData.iLoop && ret == 1; iLoop++)
                 {
-                    for (int i = 0; i <= iSteps && ret == 1; i++)
+                    for (int i = 0; i <= iSteps; i++)
                     {
                         double fValue = aData.fStart + i * fStep;
                         try
@@ -1150,7 +1150,7 @@ namespace IT6302
                 for (int iPass = 1; ret == 1 && (data.iMode == 1 || iPass <= (data.iMode == 2 ? data.iLoopCount : 1)); iPass++)
                 {
                     this.Invoke(new UpdateCurrentRow(this.updateProgramRunCountThread), new object[] { iPass });
-                    for (int i = 0; i < data.lProgramDataList.Count && ret == 1; i++)
+                    for (int i = 0; i < data.lProgramDataList.Count; i++)
                     {
                         CProgramListData aData = data.lProgramDataList[i];
                         try

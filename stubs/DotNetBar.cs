@@ -224,7 +224,7 @@ namespace DevComponents.DotNetBar.Controls
             ValueType = typeof(double);
         }
 
-        internal virtual bool Integer { get { return false; } }
+        internal bool Integer { get { return ValueType == typeof(int); } }
     }
 
     public class DataGridViewIntegerInputColumn : DataGridViewDoubleInputColumn
@@ -233,8 +233,6 @@ namespace DevComponents.DotNetBar.Controls
         {
             ValueType = typeof(int);
         }
-
-        internal override bool Integer { get { return true; } }
     }
 
     internal class NumberInputCell : DataGridViewTextBoxCell

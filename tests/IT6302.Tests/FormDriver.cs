@@ -93,12 +93,6 @@ namespace IT6302.Tests
             WaitUntil(() => Get<ToolStripItem>("btnOffLine").Enabled, "online");
         }
 
-        /// <summary>Shows a tab as a click on it does.</summary>
-        public void Tab(string sTab)
-        {
-            Click(sTab);
-        }
-
         /// <summary>
         /// Types a value into a grid cell and leaves it for column 3; returns whether the grid let
         /// the cell go.

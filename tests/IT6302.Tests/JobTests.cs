@@ -196,7 +196,7 @@ namespace IT6302.Tests
             using (FormDriver d = new FormDriver())
             {
                 d.OnLine();
-                d.Tab("tabProgram");
+                d.Click("tabProgram");
                 DataGridView grd = d.Get<DataGridView>("grdProgram");
                 d.Click("btnProgramAdd");
                 d.Click("btnProgramAdd");
@@ -237,7 +237,7 @@ namespace IT6302.Tests
             using (FormDriver d = new FormDriver())
             {
                 d.OnLine();
-                d.Tab("tabGONG");
+                d.Click("tabGONG");
                 DataGridView grd = d.Get<DataGridView>("grdGONG");
                 for (int i = 0; i < 4; i++)
                 {
@@ -283,12 +283,12 @@ namespace IT6302.Tests
                 set.fHotKeyA[0] = 0.5;
                 d.Click("btnScanAdd");
                 d.Fill(grdScan, 0, "I", 0.5, 1.5, 0.25, 2, 3);
-                d.Tab("tabProgram");
+                d.Click("tabProgram");
                 d.Click("btnProgramAdd");
                 d.Fill(grdProgram, 0, null, 4, 0.4, 2, "M");
                 d.Get<RadioButton>("rdbRunTimesCustom").Checked = true;
                 d.Get<AxiIntegerOutputX>("edtRunTimes").Value = 3;
-                d.Tab("tabGONG");
+                d.Click("tabGONG");
                 d.Click("btnGONGAdd");
                 d.Fill(grdGONG, 0, null, "I", 0.3, null, "V", 4, 2, 0.5);
                 string sFile = TempFile(".IT6300");

@@ -169,7 +169,7 @@ namespace IT6302.Tests
                 grdScan.Rows[0].Cells[0].Value = "I";
                 Assert.False(d.Edit(grdScan, 0, 1, "6"));
                 Assert.True(d.Edit(grdScan, 0, 1, "5"));
-                d.Tab("tabGONG");
+                d.Click("tabGONG");
                 DataGridView grdGONG = d.Get<DataGridView>("grdGONG");
                 d.Click("btnGONGAdd");
                 Assert.False(d.Edit(grdGONG, 0, 2, ""));
@@ -242,7 +242,7 @@ namespace IT6302.Tests
             using (FormDriver d = new FormDriver())
             {
                 d.OnLine();
-                d.Tab("tabProgram");
+                d.Click("tabProgram");
                 DataGridView grd = d.Get<DataGridView>("grdProgram");
                 d.Click("btnProgramAdd");
                 d.Click("btnProgramAdd");
@@ -281,7 +281,7 @@ namespace IT6302.Tests
             using (FormDriver d = new FormDriver())
             {
                 d.OnLine();
-                d.Tab("tabGONG");
+                d.Click("tabGONG");
                 DataGridView grd = d.Get<DataGridView>("grdGONG");
                 d.Click("btnGONGAdd");
                 d.Click("btnGONGAdd");
@@ -311,7 +311,7 @@ namespace IT6302.Tests
                 string sCSV = d.Get<char>("FsCSV").ToString();
                 File.WriteAllLines(sFile, new[] { string.Join(sCSV, "40", "9", "1", "M"), "", string.Join(sCSV, "2", "1", "3", "S") });
                 d.OnLine();
-                d.Tab("tabProgram");
+                d.Click("tabProgram");
                 DataGridView grd = d.Get<DataGridView>("grdProgram");
                 d.FileName = sFile;
                 d.Click("btnProgramImport");
