@@ -264,7 +264,7 @@ namespace AxisDigitalLibrary
 
         public new int Value
         {
-            get { return (int)base.Value; }
+            get { ValidateEditText(); return (int)base.Value; }
             set { base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
         }
     }

@@ -250,7 +250,7 @@ namespace IT6302.Tests
                 d.Fill(grd, 1, null, 2, 1, 0.1, "S");
                 List<double> positions = JobTests.Record(d.Get<AxiKnobX>("knobSetVValue"));
                 d.Get<RadioButton>("rdbRunTimesCustom").Checked = true;
-                d.Get<AxiIntegerOutputX>("edtRunTimes").Value = 2;
+                d.Get<AxiIntegerOutputX>("edtRunTimes").Controls.OfType<TextBox>().Single().Text = "2";
                 RunProgram(d);
                 Assert.Equal(new double[] { 1, 2, 1, 2 }, positions);
                 Assert.Equal("2", d.Get<Label>("lblProgramRunCount").Text);
