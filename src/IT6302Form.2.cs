@@ -34,9 +34,8 @@ namespace IT6302
 
         private bool IsCommunicationSuccess()
         {
-            // Both commands are always sent, even when the first fails. An exception is only
-            // shown, and the method then returns the result reached before it, which is still true
-            // if neither call had failed yet.
+            // Both commands are always sent, even when the first fails. An exception is shown
+            // and fails the check.
             bool bResult = true;
             try
             {
@@ -54,14 +53,15 @@ namespace IT6302
             catch (Exception x)
             {
                 MessageBox.Show(x.Message);
+                bResult = false;
             }
             return bResult;
         }
 
         /// <summary>
         /// Clamps every preset and grid value to the limits read from the device, e.g. with a 30 V
-        /// maximum a 35 V entry becomes 30. Any exception, such as a cell without a value or text
-        /// that is not a number, silently ends all remaining checks.
+        /// maximum a 35 V entry becomes 30. Empty text, or text that is not a number, is passed
+        /// over; any exception, such as a cell without a value, silently ends all remaining checks.
         /// </summary>
         private void CheckAndEditFormSetValue()
         {
@@ -120,9 +120,8 @@ namespace IT6302
                         if (sMode == "I")
                         {
                             sTemp = grdScan.Rows[i].Cells[1].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdScan.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxCurrent;
@@ -134,9 +133,8 @@ namespace IT6302
 
                             }
                             sTemp = grdScan.Rows[i].Cells[2].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdScan.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxCurrent;
@@ -151,9 +149,8 @@ namespace IT6302
                         else if (sMode == "V")
                         {
                             sTemp = grdScan.Rows[i].Cells[1].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdScan.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxVoltage;
@@ -165,9 +162,8 @@ namespace IT6302
 
                             }
                             sTemp = grdScan.Rows[i].Cells[2].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdScan.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxVoltage;
@@ -189,9 +185,8 @@ namespace IT6302
                     for (int i = 0; i < grdProgram.RowCount; i++)
                     {
                         sTemp = grdProgram.Rows[i].Cells[1].Value.ToString().Trim();
-                        if (sTemp != "")
+                        if (double.TryParse(sTemp, out iTemp))
                         {
-                            iTemp = Convert.ToDouble(sTemp);
                             if (iTemp > FcMaxMinValue.fMaxVoltage)
                             {
                                 grdProgram.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxVoltage;
@@ -203,9 +198,8 @@ namespace IT6302
 
                         }
                         sTemp = grdProgram.Rows[i].Cells[2].Value.ToString().Trim();
-                        if (sTemp != "")
+                        if (double.TryParse(sTemp, out iTemp))
                         {
-                            iTemp = Convert.ToDouble(sTemp);
                             if (iTemp > FcMaxMinValue.fMaxCurrent)
                             {
                                 grdProgram.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxCurrent;
@@ -231,9 +225,8 @@ namespace IT6302
                         {
 
                             sTemp = grdGONG.Rows[i].Cells[2].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdGONG.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxCurrent;
@@ -248,9 +241,8 @@ namespace IT6302
                         else if (sCheckMode == "V")
                         {
                             sTemp = grdGONG.Rows[i].Cells[2].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdGONG.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxVoltage;
@@ -267,9 +259,8 @@ namespace IT6302
                         if (sCheckMode == "I")
                         {
                             sTemp = grdGONG.Rows[i].Cells[5].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdGONG.Rows[i].Cells[5].Value = FcMaxMinValue.fMaxCurrent;
@@ -281,9 +272,8 @@ namespace IT6302
 
                             }
                             sTemp = grdGONG.Rows[i].Cells[6].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdGONG.Rows[i].Cells[6].Value = FcMaxMinValue.fMaxCurrent;
@@ -298,9 +288,8 @@ namespace IT6302
                         else if (sCheckMode == "V")
                         {
                             sTemp = grdGONG.Rows[i].Cells[5].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdGONG.Rows[i].Cells[5].Value = FcMaxMinValue.fMaxVoltage;
@@ -312,9 +301,8 @@ namespace IT6302
 
                             }
                             sTemp = grdGONG.Rows[i].Cells[6].Value.ToString().Trim();
-                            if (sTemp != "")
+                            if (double.TryParse(sTemp, out iTemp))
                             {
-                                iTemp = Convert.ToDouble(sTemp);
                                 if (iTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdGONG.Rows[i].Cells[6].Value = FcMaxMinValue.fMaxVoltage;
@@ -342,8 +330,9 @@ namespace IT6302
             byte[] buff = new byte[255];
             float value = 0;
             // With FbFirstRun set, switchOutputOnOff_OnChange ignores the switch update below, so
-            // reading the state does not write it back to the instrument. Both early returns below
-            // leave it true and skip the range setup and clamping.
+            // reading the state does not write it back to the instrument. The early returns below, on
+            // a failed limit read or an exception, leave it true and skip the range setup and
+            // clamping.
             FbFirstRun = true;
             //On/Off
             try
@@ -436,6 +425,10 @@ namespace IT6302
                 {
                     FcMaxMinValue.fMaxCurrent = value;
                 }
+                else
+                {
+                    return false;
+                }
                 Array.Clear(buff, 0, buff.Length);
                 //Get Min Current
                 try
@@ -450,6 +443,10 @@ namespace IT6302
                 if (iRet == 1)
                 {
                     FcMaxMinValue.fMinCurrent = value;
+                }
+                else
+                {
+                    return false;
                 }
 
                 Array.Clear(buff, 0, buff.Length);
@@ -471,14 +468,15 @@ namespace IT6302
             catch (Exception x)
             {
                 MessageBox.Show(x.Message);
+                return false;
             }
             // Runs after the limits are read, so control ranges and clamps use the device's
             // values.
             SetControlParamterRange();
             CheckAndEditFormSetValue();
             FbFirstRun = false;
-            // Only the last read, the set current, decides the result. A failed current limit read
-            // keeps whatever FcMaxMinValue held before.
+            // Of the reads that do not return early, only the last, the set current, decides the
+            // result.
             return (iRet == 1);
         }
         private void IT6302Form_Shown(object sender, EventArgs e)
@@ -813,9 +811,12 @@ namespace IT6302
             {
                 return;
             }
-            // Grid contents are saved before the program starts.
-            SaveProgramData();
-            RunPCProgram();
+            // Grid contents are saved before the program starts; a table that does not convert
+            // starts nothing.
+            if (SaveProgramData())
+            {
+                RunPCProgram();
+            }
         }
 
         private void btnGONGAdd_Click(object sender, EventArgs e)
@@ -871,8 +872,12 @@ namespace IT6302
             {
                 return;
             }
-            // Grid data is saved on both start and stop clicks, before the run state is toggled.
-            SaveGONGData();
+            // Grid data is saved on both start and stop clicks, before the run state is toggled. A
+            // table that does not convert starts no run.
+            if (!SaveGONGData() && btnGONGRun.ColorTable != DevComponents.DotNetBar.eButtonColor.MagentaWithBackground)
+            {
+                return;
+            }
             if (btnGONGRun.ColorTable != DevComponents.DotNetBar.eButtonColor.MagentaWithBackground)
             {
                 btnGONGRun.ColorTable = DevComponents.DotNetBar.eButtonColor.MagentaWithBackground;
@@ -901,9 +906,12 @@ namespace IT6302
             sd1.Filter = "*.IT6300|*.IT6300";
             if (sd1.ShowDialog() == DialogResult.OK)
             {
-                // The current settings are gathered before the file is written.
-                SaveCurrentSet();
-                SaveParamterToXML(sd1.FileName);
+                // The current settings are gathered before the file is written, and a table that
+                // does not convert writes no file.
+                if (SaveCurrentSet())
+                {
+                    SaveParamterToXML(sd1.FileName);
+                }
             }
             sd1.Dispose();
         }
@@ -994,11 +1002,10 @@ namespace IT6302
                             e.Cancel = true;
                             break;
                         }
-                        iTemp = Convert.ToDouble(strVoltagevalue);
-                        if (iTemp > FcMaxMinValue.fMaxVoltage || iTemp < FcMaxMinValue.fMinVoltage)
+                        if (!double.TryParse(strVoltagevalue, out iTemp) || iTemp > FcMaxMinValue.fMaxVoltage || iTemp < FcMaxMinValue.fMinVoltage)
                         {
-                            // With limits 0 and 30, an entry of 31 is refused and the cell keeps
-                            // focus until it is corrected.
+                            // With limits 0 and 30, an entry of 31, or text that is no number, is
+                            // refused and the cell keeps focus until it is corrected.
                             MessageBox.Show(FlanguageList["ValueRange"] + "[" + FcMaxMinValue.fMinVoltage + "-" + FcMaxMinValue.fMaxVoltage + "]");
                             e.Cancel = true;
                             break;
@@ -1013,8 +1020,7 @@ namespace IT6302
                             e.Cancel = true;
                             break;
                         }
-                        iTemp = Convert.ToDouble(strCurrentvalue);
-                        if (iTemp > FcMaxMinValue.fMaxCurrent || iTemp < FcMaxMinValue.fMinCurrent)
+                        if (!double.TryParse(strCurrentvalue, out iTemp) || iTemp > FcMaxMinValue.fMaxCurrent || iTemp < FcMaxMinValue.fMinCurrent)
                         {
                             MessageBox.Show(FlanguageList["ValueRange"] + "[" + FcMaxMinValue.fMinCurrent + "-" + FcMaxMinValue.fMaxCurrent + "]");
                             e.Cancel = true;
@@ -1111,9 +1117,9 @@ namespace IT6302
                     float fVoltage = 0;
                     float fCurrent = 0;
                     byte[] buff = new byte[255];
+                    GlobalVariable.LockSession.WaitOne();
                     try
                     {
-                        GlobalVariable.LockSession.WaitOne();
                         bResult = IteVirtualLayerClass.VtSURead(FiHardwareAddr, "MEAS:VOLT?", ref fVoltage) == 1
                             && IteVirtualLayerClass.VtSIRead(FiHardwareAddr, "MEAS:CURR?", ref fCurrent) == 1
                             && IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "STAT:QUES?", buff) == 1;

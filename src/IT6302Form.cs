@@ -81,10 +81,10 @@ namespace IT6302
 
         /// <summary>
         /// Rebuilds lGoNGDataList from the grid rows. Column 3 (measured) and column 8 (result) are
-        /// not copied because they are run output. A null cell or an unparsable number throws, and
-        /// the empty catch swallows it. Any rows converted before that point stay in the list.
+        /// not copied because they are run output. A null cell or an unparsable number throws; the
+        /// error is shown and false returned, so no run or save goes on with part of the table.
         /// </summary>
-        private void SaveGONGData()
+        private bool SaveGONGData()
         {
             try
             {
@@ -101,9 +101,12 @@ namespace IT6302
                     FSetParamter.lGoNGDataList.Add(aItemData);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -211,21 +214,21 @@ namespace IT6302
         {
             try
             {
-                // obj must be a List<CGONGData>. Any other type throws, and the outer empty catch
-                // ends the thread silently.
+                // obj must be a List<CGONGData>. Any other type throws, and the outer catch ends
+                // the run.
                 System.Collections.Generic.List<CGONGData> data = (System.Collections.Generic.List<CGONGData>)obj;
                 int ret = 0;
                 int iOutput = 0;
                 for (int j = 0; j < data.Count; j++)
                 {
                     CGONGData aData = data[j];
+                    // Instrument calls are serialized through LockSession, taken before the try,
+                    // so a stop that lands during the wait releases nothing. The finally releases
+                    // it even if a set call throws, so other threads are not blocked forever.
+                    GlobalVariable.LockSession.WaitOne();
                     try
                     {
                         ret = 0;
-                        // Instrument calls are serialized through LockSession. The finally
-                        // releases it even if a set call throws, so other threads are not blocked
-                        // forever.
-                        GlobalVariable.LockSession.WaitOne();
                         if (aData.sMode == "I")
                         {
                             string sValue = aData.fSetting.ToString();
@@ -275,7 +278,7 @@ namespace IT6302
                     }
                     // The delay is in seconds and is converted to whole milliseconds by
                     // truncation. Example: 1.5 becomes 1500 ms, and 0.0004 becomes 0. A negative
-                    // delay other than -1 ms makes Thread.Sleep throw.
+                    // delay other than -1 ms makes Thread.Sleep throw, which ends the run.
                     Thread.Sleep((int)(aData.fDelay * 1000));
                     if (this.InvokeRequired)
                     {
@@ -284,17 +287,21 @@ namespace IT6302
                         this.Invoke(aMyUpdateGoNGMeasureValue, new object[] { aData.sType, j });
                     }
                 }
-                // This is reached only when the loop ends without an exception: after the last row
-                // or after an early break. It resets the UI and closes the output. If the thread
-                // is aborted, this call does not happen.
+                // This is reached when the loop ends without an exception: after the last row or
+                // after an early break. It resets the UI and closes the output. A failure in the
+                // loop does the same in the catch; if the thread is aborted, neither call happens.
                 if (this.InvokeRequired)
                 {
                     UpdateMeterValue aMyUpdateMeterValue = new UpdateMeterValue(this.updateGongStopThread);
                     this.Invoke(aMyUpdateMeterValue);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                if (!(ex is ThreadAbortException))
+                {
+                    this.Invoke(new UpdateMeterValue(this.updateGongStopThread));
+                }
             }
         }
 
@@ -313,29 +320,25 @@ namespace IT6302
 
         /// <summary>
         /// Copies all three editors into FSetParamter before saving, so the XML reflects what is on
-        /// screen.
+        /// screen. False when one of them does not convert.
         /// </summary>
-        private void SaveCurrentSet()
+        private bool SaveCurrentSet()
         {
-            this.SaveFastSet();
-            this.SaveProgramData();
-            this.SaveGONGData();
+            return this.SaveFastSet()
+                && this.SaveProgramData()
+                && this.SaveGONGData();
         }
 
         /// <summary>
         /// Writes the full parameter set as XML with a root ParamterData and the children HotKey,
-        /// Scan, Program and GONG. The existing file is deleted first. If Save then fails, the old
-        /// file is already gone and the error is only shown in a message box.
+        /// Scan, Program and GONG. It is saved beside the file first and replaces an existing file
+        /// only then, so a failed Save keeps the old file; the error is shown in a message box.
         /// </summary>
         private void SaveParamterToXML(string sFileName)
         {
             try
             {
                 XmlDocument doc = new XmlDocument();
-                if (File.Exists(sFileName))
-                {
-                    File.Delete(sFileName);
-                }
                 XmlNode xmlParamter = doc.CreateElement("ParamterData");
                 doc.AppendChild(xmlParamter);
 
@@ -407,7 +410,12 @@ namespace IT6302
                     xmlGONGData.AppendChild(cValue);
                 }
                 xmlParamter.AppendChild(xmlGONGData);
-                doc.Save(sFileName);
+                doc.Save(sFileName + ".tmp");
+                if (File.Exists(sFileName))
+                {
+                    File.Delete(sFileName);
+                }
+                File.Move(sFileName + ".tmp", sFileName);
             }
             catch (Exception ex)
             {
@@ -967,7 +975,7 @@ namespace IT6302
         /// <summary>
         /// Rebuilds lScanDataList from the scan grid, as SaveGONGData does for the go/no-go grid.
         /// </summary>
-        private void SaveFastSet()
+        private bool SaveFastSet()
         {
             try
             {
@@ -984,9 +992,12 @@ namespace IT6302
                     FSetParamter.lScanDataList.Add(aItemData);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -1008,9 +1019,9 @@ namespace IT6302
                     for (int i = 0; i <= iSteps; i++)
                     {
                         double fValue = aData.fStart + i * fStep;
+                        GlobalVariable.LockSession.WaitOne();
                         try
                         {
-                            GlobalVariable.LockSession.WaitOne();
                             string sValue = string.Format("{0:F3}", fValue).Replace(FsDecimalPoint, ".");
                             if (aParamter.iMode == 0)
                             {
@@ -1033,8 +1044,12 @@ namespace IT6302
                 }
                 this.Invoke(new UpdateMeterValue(this.updateScanStopThread));
             }
-            catch
+            catch (Exception ex)
             {
+                if (!(ex is ThreadAbortException))
+                {
+                    this.Invoke(new UpdateMeterValue(this.updateScanStopThread));
+                }
             }
         }
 
@@ -1103,7 +1118,7 @@ namespace IT6302
         /// Rebuilds ProgramData from the run-times choice and the program grid, as SaveGONGData
         /// does for the go/no-go grid.
         /// </summary>
-        private void SaveProgramData()
+        private bool SaveProgramData()
         {
             try
             {
@@ -1131,9 +1146,12 @@ namespace IT6302
                     FSetParamter.ProgramData.lProgramDataList.Add(aItemData);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -1153,9 +1171,9 @@ namespace IT6302
                     for (int i = 0; i < data.lProgramDataList.Count; i++)
                     {
                         CProgramListData aData = data.lProgramDataList[i];
+                        GlobalVariable.LockSession.WaitOne();
                         try
                         {
-                            GlobalVariable.LockSession.WaitOne();
                             ret = IteVirtualLayerClass.ItePow_SetVoltage(this.FiHardwareAddr, "", aData.fVValue.ToString().Replace(FsDecimalPoint, "."));
                             Thread.Sleep(50);
                             if (ret == 1)
@@ -1177,8 +1195,12 @@ namespace IT6302
                 }
                 this.Invoke(new UpdateMeterValue(this.updateProgramStopThread));
             }
-            catch
+            catch (Exception ex)
             {
+                if (!(ex is ThreadAbortException))
+                {
+                    this.Invoke(new UpdateMeterValue(this.updateProgramStopThread));
+                }
             }
         }
 
@@ -1378,8 +1400,8 @@ namespace IT6302
                 e.Cancel = true;
                 return;
             }
-            double fValue = Convert.ToDouble(sValue);
-            if (fValue > fMax || fValue < fMin)
+            double fValue;
+            if (!double.TryParse(sValue, out fValue) || fValue > fMax || fValue < fMin)
             {
                 MessageBox.Show(FlanguageList["ValueRange"] + "[" + fMin + "-" + fMax + "]");
                 e.Cancel = true;

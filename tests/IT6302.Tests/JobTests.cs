@@ -265,6 +265,12 @@ namespace IT6302.Tests
                 d.Click("btnGoNGImport");
                 Assert.Equal(new[] { "1;V;1;V;1;0;0.6", "2;V;2;V;3;2;0.6", "3;V;3;V;2.999;0;0.6", "4;V;2.5;I;0.25;0;0.6" },
                     grd.Rows.Cast<DataGridViewRow>().Select(r => string.Join(";", new[] { 0, 1, 2, 4, 5, 6, 7 }.Select(c => r.Cells[c].Value))));
+
+                // A step whose delay is cleared starts no run over the steps before it, and says why.
+                Assert.True(d.Edit(grd, 1, 7, ""));
+                d.Click("btnGONGRun");
+                Assert.Equal("Run", btnRun.Text);
+                Assert.Single(d.Messages);
             }
         }
 

@@ -165,6 +165,7 @@ namespace IT6302.Tests
                 d.Click("btnScanAdd");
                 Assert.False(d.Edit(grdScan, 0, 1, ""));
                 Assert.False(d.Edit(grdScan, 0, 2, "31"));
+                Assert.False(d.Edit(grdScan, 0, 2, "1.2.3"));
                 Assert.True(d.Edit(grdScan, 0, 2, "30"));
                 grdScan.Rows[0].Cells[0].Value = "I";
                 Assert.False(d.Edit(grdScan, 0, 1, "6"));
@@ -174,13 +175,14 @@ namespace IT6302.Tests
                 d.Click("btnGONGAdd");
                 Assert.False(d.Edit(grdGONG, 0, 2, ""));
                 Assert.False(d.Edit(grdGONG, 0, 2, "30.5"));
+                Assert.False(d.Edit(grdGONG, 0, 2, "1-2"));
                 grdGONG.Rows[0].Cells[4].Value = "I";
                 Assert.False(d.Edit(grdGONG, 0, 5, "5.5"));
                 Assert.False(d.Edit(grdGONG, 0, 6, ""));
                 Assert.True(d.Edit(grdGONG, 0, 6, "4"));
                 Assert.True(d.Edit(grdGONG, 0, 7, "100"));
-                Assert.Equal(new[] { "The value can not be empty", "The value must be within [0-30]", "The value must be within [0-5]",
-                    "The value can not be empty", "The value must be within [0-30]", "The value must be within [0-5]", "The value can not be empty" }, d.Messages);
+                Assert.Equal(new[] { "The value can not be empty", "The value must be within [0-30]", "The value must be within [0-30]", "The value must be within [0-5]",
+                    "The value can not be empty", "The value must be within [0-30]", "The value must be within [0-30]", "The value must be within [0-5]", "The value can not be empty" }, d.Messages);
             }
         }
 
