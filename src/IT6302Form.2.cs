@@ -718,44 +718,54 @@ namespace IT6302
                 // without starting another.
                 if (FScanThread == null)
                 {
-                    CScanThreadParmat ScanParamter = new CScanThreadParmat();
-                    // An empty cell keeps the default of CScanThreadParmat, and any mode text
-                    // other than "V" runs as mode 1.
-                    if (grdScan.CurrentRow.Cells[0].Value.ToString() != "")
+                    // A cell that does not convert starts no scan: the run ends and the error is
+                    // shown.
+                    try
                     {
-                        if (grdScan.CurrentRow.Cells[0].Value.ToString() == "V")
+                        CScanThreadParmat ScanParamter = new CScanThreadParmat();
+                        // An empty cell keeps the default of CScanThreadParmat, and any mode text
+                        // other than "V" runs as mode 1.
+                        if (grdScan.CurrentRow.Cells[0].Value.ToString() != "")
                         {
-                            ScanParamter.iMode = 0;
+                            if (grdScan.CurrentRow.Cells[0].Value.ToString() == "V")
+                            {
+                                ScanParamter.iMode = 0;
+                            }
+                            else
+                            {
+                                ScanParamter.iMode = 1;
+                            }
                         }
-                        else
+                        if (grdScan.CurrentRow.Cells[1].Value.ToString() != "")
                         {
-                            ScanParamter.iMode = 1;
+                            ScanParamter.data.fStart = Convert.ToDouble(grdScan.CurrentRow.Cells[1].Value.ToString());
                         }
+                        if (grdScan.CurrentRow.Cells[2].Value.ToString() != "")
+                        {
+                            ScanParamter.data.fStop = Convert.ToDouble(grdScan.CurrentRow.Cells[2].Value.ToString());
+                        }
+                        if (grdScan.CurrentRow.Cells[3].Value.ToString() != "")
+                        {
+                            ScanParamter.data.fStep = Convert.ToDouble(grdScan.CurrentRow.Cells[3].Value.ToString());
+                        }
+                        if (grdScan.CurrentRow.Cells[4].Value.ToString() != "")
+                        {
+                            ScanParamter.data.fDelay = Convert.ToDouble(grdScan.CurrentRow.Cells[4].Value.ToString());
+                        }
+                        if (grdScan.CurrentRow.Cells[5].Value.ToString() != "")
+                        {
+                            ScanParamter.data.iLoop = Convert.ToInt32(grdScan.CurrentRow.Cells[5].Value.ToString());
+                        }
+                        FScanThread = new Thread(ScanThread);
+                        // A background thread does not keep the process alive once the form closes.
+                        FScanThread.IsBackground = true;
+                        FScanThread.Start(ScanParamter);
                     }
-                    if (grdScan.CurrentRow.Cells[1].Value.ToString() != "")
+                    catch (Exception ex)
                     {
-                        ScanParamter.data.fStart = Convert.ToDouble(grdScan.CurrentRow.Cells[1].Value.ToString());
+                        StopScanRun();
+                        MessageBox.Show(ex.Message);
                     }
-                    if (grdScan.CurrentRow.Cells[2].Value.ToString() != "")
-                    {
-                        ScanParamter.data.fStop = Convert.ToDouble(grdScan.CurrentRow.Cells[2].Value.ToString());
-                    }
-                    if (grdScan.CurrentRow.Cells[3].Value.ToString() != "")
-                    {
-                        ScanParamter.data.fStep = Convert.ToDouble(grdScan.CurrentRow.Cells[3].Value.ToString());
-                    }
-                    if (grdScan.CurrentRow.Cells[4].Value.ToString() != "")
-                    {
-                        ScanParamter.data.fDelay = Convert.ToDouble(grdScan.CurrentRow.Cells[4].Value.ToString());
-                    }
-                    if (grdScan.CurrentRow.Cells[5].Value.ToString() != "")
-                    {
-                        ScanParamter.data.iLoop = Convert.ToInt32(grdScan.CurrentRow.Cells[5].Value.ToString());
-                    }
-                    FScanThread = new Thread(ScanThread);
-                    // A background thread does not keep the process alive once the form closes.
-                    FScanThread.IsBackground = true;
-                    FScanThread.Start(ScanParamter);
                 }
             }
             else

@@ -186,6 +186,13 @@ namespace IT6302.Tests
                 d.Pump(1500);
                 Assert.Equal(4, positions.Count);
                 Assert.True(grd.Enabled);
+
+                // A delay that is no number starts no scan: the error is shown, the output stays off.
+                Assert.True(d.Edit(grd, 1, 4, "1-2"));
+                d.Click("btnScanRun");
+                Assert.Equal("Run", btnRun.Text);
+                Assert.Single(d.Messages);
+                Assert.Equal("0\n", FormDriver.OutputState());
             }
         }
 
