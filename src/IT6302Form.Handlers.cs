@@ -26,7 +26,7 @@ namespace IT6302
             //Get Local Decimal point and List spearator
             FsDecimalPoint = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
             StringBuilder sTemp = new StringBuilder(255);
-            GetLocaleInfo(0x800, (int)0xC, sTemp, 255);
+            GetLocaleInfo(0x800, 0xC, sTemp, 255);
             string sListSeparator = sTemp.ToString();
             // Only the first character of the locale list separator is kept as the CSV separator.
             FsCSV = sListSeparator[0];

@@ -28,7 +28,7 @@ namespace IT6302
             else
             {
                 btnProgramRun.ColorTable = eButtonColor.Magenta;
-                btnProgramRun.Text = (string)FlanguageList["Stop"];
+                btnProgramRun.Text = FlanguageList["Stop"];
                 // The output is switched on before the worker starts, so the first program step is
                 // applied to a live output.
                 OpenOutput();
@@ -167,11 +167,11 @@ namespace IT6302
                 // 10.001 fails. If Min is greater than Max, every reading fails.
                 if ((fMeasure >= fMin) && (fMeasure <= fMax))
                 {
-                    grdGONG.Rows[iRow].Cells[8].Value = (string)FlanguageList["PASS"];
+                    grdGONG.Rows[iRow].Cells[8].Value = FlanguageList["PASS"];
                 }
                 else
                 {
-                    grdGONG.Rows[iRow].Cells[8].Value = (string)FlanguageList["NOPASS"];
+                    grdGONG.Rows[iRow].Cells[8].Value = FlanguageList["NOPASS"];
                 }
                 // Selects and scrolls to the row just judged, so progress stays visible on long
                 // tables.
@@ -190,7 +190,7 @@ namespace IT6302
         private void StopGoNGRun()
         {
             this.btnGONGRun.ColorTable = eButtonColor.Office2007WithBackground;
-            this.btnGONGRun.Text = (string)FlanguageList["Run"];
+            this.btnGONGRun.Text = FlanguageList["Run"];
             this.SetGoNGRunFormStatue(false);
             this.FGONGThread = null;
             CloseOutput();
@@ -216,7 +216,7 @@ namespace IT6302
             {
                 // obj must be a List<CGONGData>. Any other type throws, and the outer catch ends
                 // the run.
-                System.Collections.Generic.List<CGONGData> data = (System.Collections.Generic.List<CGONGData>)obj;
+                List<CGONGData> data = (List<CGONGData>)obj;
                 int ret = 0;
                 int iOutput = 0;
                 for (int j = 0; j < data.Count; j++)
@@ -262,19 +262,15 @@ namespace IT6302
                     // thread. Called from that thread, these updates are skipped.
                     if (this.InvokeRequired)
                     {
-                        UpdateSetValue aMyUpdateSetValue = new UpdateSetValue(this.updateSetValueThread);
-
                         // The setting is passed twice, filling both value arguments of the
                         // UpdateSetValue delegate.
-                        this.Invoke(aMyUpdateSetValue, new object[] { iOutput, aData.fSetting, aData.fSetting });
+                        this.Invoke(new UpdateSetValue(this.updateSetValueThread), new object[] { iOutput, aData.fSetting, aData.fSetting });
                     }
                     if (this.InvokeRequired)
                     {
-                        UpdateGoNGMeasureValue aMyUpdateGoNGMeasureValue = new UpdateGoNGMeasureValue(this.UpdateGoNGMeasureValueThread);
-
                         // j is passed as the grid row index, which assumes the data list and grid
                         // rows are in the same order. SaveGONGData builds them that way.
-                        this.Invoke(aMyUpdateGoNGMeasureValue, new object[] { aData.sType, j });
+                        this.Invoke(new UpdateGoNGMeasureValue(this.UpdateGoNGMeasureValueThread), new object[] { aData.sType, j });
                     }
                     // The delay is in seconds and is converted to whole milliseconds by
                     // truncation. Example: 1.5 becomes 1500 ms, and 0.0004 becomes 0. A negative
@@ -282,9 +278,7 @@ namespace IT6302
                     Thread.Sleep((int)(aData.fDelay * 1000));
                     if (this.InvokeRequired)
                     {
-                        UpdateGoNGMeasureValue aMyUpdateGoNGMeasureValue = new UpdateGoNGMeasureValue(this.UpdateGoNGMeasureValueThread);
-
-                        this.Invoke(aMyUpdateGoNGMeasureValue, new object[] { aData.sType, j });
+                        this.Invoke(new UpdateGoNGMeasureValue(this.UpdateGoNGMeasureValueThread), new object[] { aData.sType, j });
                     }
                 }
                 // This is reached when the loop ends without an exception: after the last row or
@@ -292,8 +286,7 @@ namespace IT6302
                 // loop does the same in the catch; if the thread is aborted, neither call happens.
                 if (this.InvokeRequired)
                 {
-                    UpdateMeterValue aMyUpdateMeterValue = new UpdateMeterValue(this.updateGongStopThread);
-                    this.Invoke(aMyUpdateMeterValue);
+                    this.Invoke(new UpdateMeterValue(this.updateGongStopThread));
                 }
             }
             catch (Exception ex)
@@ -443,7 +436,7 @@ namespace IT6302
                 XmlNode xmlParamter = doc.SelectSingleNode("ParamterData");
                 XmlNode xmlHotKey = xmlParamter.SelectSingleNode("HotKey");
                 XmlNode xmlHotKeyV = xmlHotKey.SelectSingleNode("V");
-                System.Xml.XmlNodeList nodeList = xmlHotKeyV.ChildNodes;
+                XmlNodeList nodeList = xmlHotKeyV.ChildNodes;
                 int i = 0;
                 // An empty Value attribute is skipped without advancing i, so later presets shift
                 // down one slot. More than eight children overrun the array, and the resulting
@@ -840,7 +833,7 @@ namespace IT6302
         {
             try
             {
-                string sFileName = System.Windows.Forms.Application.StartupPath + "\\Config\\Language.xml";
+                string sFileName = Application.StartupPath + "\\Config\\Language.xml";
                 if (!File.Exists(sFileName))
                 {
                     MessageBox.Show("Language.xml isn't Exists!");
@@ -849,71 +842,71 @@ namespace IT6302
                 FlanguageList = ReadUILanguage(sFileName, sLanguage);
                 if (FlanguageList != null)
                 {
-                    this.btnOnLine.Text = (string)FlanguageList["OnLine"];
-                    this.btnOffLine.Text = (string)FlanguageList["OffLine"];
-                    this.btnClearProtect.Text = (string)FlanguageList["ClearProtect"];
-                    this.btnLoadParamter.Text = (string)FlanguageList["LoadParamter"];
-                    this.btnSaveParamter.Text = (string)FlanguageList["SaveParamter"];
-                    this.lblOutputOn.Text = (string)FlanguageList["OutputOn"];
-                    this.lblOutputOff.Text = (string)FlanguageList["OutputOff"];
-                    this.lblVoltage.Text = (string)FlanguageList["Voltage"];
-                    this.lblCurrent.Text = (string)FlanguageList["Current"];
-                    this.tabFastSet.Text = (string)FlanguageList["FastSet"];
-                    this.grpHotKey.Text = (string)FlanguageList["HotKey"];
-                    this.grpScan.Text = (string)FlanguageList["Scan"];
-                    this.grdScan.Columns[0].HeaderText = (string)FlanguageList["Type"];
+                    this.btnOnLine.Text = FlanguageList["OnLine"];
+                    this.btnOffLine.Text = FlanguageList["OffLine"];
+                    this.btnClearProtect.Text = FlanguageList["ClearProtect"];
+                    this.btnLoadParamter.Text = FlanguageList["LoadParamter"];
+                    this.btnSaveParamter.Text = FlanguageList["SaveParamter"];
+                    this.lblOutputOn.Text = FlanguageList["OutputOn"];
+                    this.lblOutputOff.Text = FlanguageList["OutputOff"];
+                    this.lblVoltage.Text = FlanguageList["Voltage"];
+                    this.lblCurrent.Text = FlanguageList["Current"];
+                    this.tabFastSet.Text = FlanguageList["FastSet"];
+                    this.grpHotKey.Text = FlanguageList["HotKey"];
+                    this.grpScan.Text = FlanguageList["Scan"];
+                    this.grdScan.Columns[0].HeaderText = FlanguageList["Type"];
                     // Unit suffixes are appended outside the translation, so they stay the same in
                     // every language.
-                    this.grdScan.Columns[1].HeaderText = (string)FlanguageList["Start"] + "(V/A)";
-                    this.grdScan.Columns[2].HeaderText = (string)FlanguageList["Stop"] + "(V/A)";
-                    this.grdScan.Columns[3].HeaderText = (string)FlanguageList["Step"] + "(V/A)";
-                    this.grdScan.Columns[4].HeaderText = (string)FlanguageList["Delay"] + "(S)";
-                    this.grdScan.Columns[5].HeaderText = (string)FlanguageList["Loop"];
-                    this.btnScanAdd.Text = (string)FlanguageList["Add"];
-                    this.btnScanDelete.Text = (string)FlanguageList["Delete"];
-                    this.btnScanRun.Text = (string)FlanguageList["Run"];
-                    this.tabProgram.Text = (string)FlanguageList["Program"];
-                    this.grdProgram.Columns[0].HeaderText = (string)FlanguageList["Step"];
-                    this.grdProgram.Columns[1].HeaderText = (string)FlanguageList["Voltage"] + "(V)";
-                    this.grdProgram.Columns[2].HeaderText = (string)FlanguageList["Current"] + "(A)";
-                    this.grdProgram.Columns[3].HeaderText = (string)FlanguageList["Delay"];
-                    this.grdProgram.Columns[4].HeaderText = (string)FlanguageList["Unit"];
-                    this.btnProgramAdd.Text = (string)FlanguageList["Add"];
-                    this.btnProgramDelete.Text = (string)FlanguageList["Delete"];
-                    this.btnProgramInsert.Text = (string)FlanguageList["Insert"];
-                    this.btnProgramImport.Text = (string)FlanguageList["Import"];
-                    this.btnProgramExport.Text = (string)FlanguageList["Export"];
-                    this.btnProgramRun.Text = (string)FlanguageList["Run"];
-                    this.grpRunTimes.Text = (string)FlanguageList["RunTimes"];
-                    this.rdbRunTimesOnce.Text = (string)FlanguageList["Once"];
-                    this.rdbRunTimesRepeat.Text = (string)FlanguageList["Repeat"];
-                    this.rdbRunTimesCustom.Text = (string)FlanguageList["Custom"];
-                    this.tabGONG.Text = (string)FlanguageList["GONG"];
-                    this.grdGONG.Columns[0].HeaderText = (string)FlanguageList["Step"];
-                    this.grdGONG.Columns[1].HeaderText = (string)FlanguageList["Mode"];
-                    this.grdGONG.Columns[2].HeaderText = (string)FlanguageList["Set"] + "(V/A)";
-                    this.grdGONG.Columns[3].HeaderText = (string)FlanguageList["Measure"] + "(V/A)";
-                    this.grdGONG.Columns[4].HeaderText = (string)FlanguageList["Type"];
-                    this.grdGONG.Columns[5].HeaderText = (string)FlanguageList["Max"] + "(V/A)";
-                    this.grdGONG.Columns[6].HeaderText = (string)FlanguageList["Min"] + "(V/A)";
-                    this.grdGONG.Columns[7].HeaderText = (string)FlanguageList["Delay"] + "(S)";
+                    this.grdScan.Columns[1].HeaderText = FlanguageList["Start"] + "(V/A)";
+                    this.grdScan.Columns[2].HeaderText = FlanguageList["Stop"] + "(V/A)";
+                    this.grdScan.Columns[3].HeaderText = FlanguageList["Step"] + "(V/A)";
+                    this.grdScan.Columns[4].HeaderText = FlanguageList["Delay"] + "(S)";
+                    this.grdScan.Columns[5].HeaderText = FlanguageList["Loop"];
+                    this.btnScanAdd.Text = FlanguageList["Add"];
+                    this.btnScanDelete.Text = FlanguageList["Delete"];
+                    this.btnScanRun.Text = FlanguageList["Run"];
+                    this.tabProgram.Text = FlanguageList["Program"];
+                    this.grdProgram.Columns[0].HeaderText = FlanguageList["Step"];
+                    this.grdProgram.Columns[1].HeaderText = FlanguageList["Voltage"] + "(V)";
+                    this.grdProgram.Columns[2].HeaderText = FlanguageList["Current"] + "(A)";
+                    this.grdProgram.Columns[3].HeaderText = FlanguageList["Delay"];
+                    this.grdProgram.Columns[4].HeaderText = FlanguageList["Unit"];
+                    this.btnProgramAdd.Text = FlanguageList["Add"];
+                    this.btnProgramDelete.Text = FlanguageList["Delete"];
+                    this.btnProgramInsert.Text = FlanguageList["Insert"];
+                    this.btnProgramImport.Text = FlanguageList["Import"];
+                    this.btnProgramExport.Text = FlanguageList["Export"];
+                    this.btnProgramRun.Text = FlanguageList["Run"];
+                    this.grpRunTimes.Text = FlanguageList["RunTimes"];
+                    this.rdbRunTimesOnce.Text = FlanguageList["Once"];
+                    this.rdbRunTimesRepeat.Text = FlanguageList["Repeat"];
+                    this.rdbRunTimesCustom.Text = FlanguageList["Custom"];
+                    this.tabGONG.Text = FlanguageList["GONG"];
+                    this.grdGONG.Columns[0].HeaderText = FlanguageList["Step"];
+                    this.grdGONG.Columns[1].HeaderText = FlanguageList["Mode"];
+                    this.grdGONG.Columns[2].HeaderText = FlanguageList["Set"] + "(V/A)";
+                    this.grdGONG.Columns[3].HeaderText = FlanguageList["Measure"] + "(V/A)";
+                    this.grdGONG.Columns[4].HeaderText = FlanguageList["Type"];
+                    this.grdGONG.Columns[5].HeaderText = FlanguageList["Max"] + "(V/A)";
+                    this.grdGONG.Columns[6].HeaderText = FlanguageList["Min"] + "(V/A)";
+                    this.grdGONG.Columns[7].HeaderText = FlanguageList["Delay"] + "(S)";
                     // The result column header reuses the "PASS" string.
-                    this.grdGONG.Columns[8].HeaderText = (string)FlanguageList["PASS"];
-                    this.btnGONGAdd.Text = (string)FlanguageList["Add"];
-                    this.btnGONGDelete.Text = (string)FlanguageList["Delete"];
-                    this.btnGONGInsert.Text = (string)FlanguageList["Insert"];
-                    this.btnGoNGImport.Text = (string)FlanguageList["Import"];
-                    this.btnGoNGExport.Text = (string)FlanguageList["Export"];
-                    this.btnGONGRun.Text = (string)FlanguageList["Run"];
+                    this.grdGONG.Columns[8].HeaderText = FlanguageList["PASS"];
+                    this.btnGONGAdd.Text = FlanguageList["Add"];
+                    this.btnGONGDelete.Text = FlanguageList["Delete"];
+                    this.btnGONGInsert.Text = FlanguageList["Insert"];
+                    this.btnGoNGImport.Text = FlanguageList["Import"];
+                    this.btnGoNGExport.Text = FlanguageList["Export"];
+                    this.btnGONGRun.Text = FlanguageList["Run"];
 
-                    this.popResume.Text = (string)FlanguageList["Resume"];
-                    this.popZoomOut.Text = (string)FlanguageList["ZoomOut"];
-                    this.popZoomIn.Text = (string)FlanguageList["ZoomIn"];
-                    this.popPartialZoom.Text = (string)FlanguageList["PartialZoom"];
-                    this.popCurrentMenuResume.Text = (string)FlanguageList["Resume"];
-                    this.popCurrentMenuZoomOut.Text = (string)FlanguageList["ZoomOut"];
-                    this.popCurrentMenuZoomIn.Text = (string)FlanguageList["ZoomIn"];
-                    this.popCurrentMenuZoomBox.Text = (string)FlanguageList["PartialZoom"];
+                    this.popResume.Text = FlanguageList["Resume"];
+                    this.popZoomOut.Text = FlanguageList["ZoomOut"];
+                    this.popZoomIn.Text = FlanguageList["ZoomIn"];
+                    this.popPartialZoom.Text = FlanguageList["PartialZoom"];
+                    this.popCurrentMenuResume.Text = FlanguageList["Resume"];
+                    this.popCurrentMenuZoomOut.Text = FlanguageList["ZoomOut"];
+                    this.popCurrentMenuZoomIn.Text = FlanguageList["ZoomIn"];
+                    this.popCurrentMenuZoomBox.Text = FlanguageList["PartialZoom"];
                 }
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
@@ -1070,7 +1063,7 @@ namespace IT6302
         private void StopScanRun()
         {
             this.btnScanRun.ColorTable = eButtonColor.Office2007WithBackground;
-            this.btnScanRun.Text = (string)FlanguageList["Run"];
+            this.btnScanRun.Text = FlanguageList["Run"];
             this.SetScanRunFormStatue(false);
             this.FScanThread = null;
             CloseOutput();
@@ -1233,7 +1226,7 @@ namespace IT6302
         private void StopProgramRun()
         {
             this.btnProgramRun.ColorTable = eButtonColor.Office2007WithBackground;
-            this.btnProgramRun.Text = (string)FlanguageList["Run"];
+            this.btnProgramRun.Text = FlanguageList["Run"];
             this.SetProgramRunFormStatue(false);
             this.FProgramThread = null;
             CloseOutput();
