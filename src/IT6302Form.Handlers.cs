@@ -66,7 +66,7 @@ namespace IT6302
         private void CheckAndEditFormSetValue()
         {
             String sTemp = "";
-            double iTemp = 0;
+            double fTemp = 0;
             try
             {
                 //More then Max Current and Less then Min Current ,vice verca
@@ -120,26 +120,26 @@ namespace IT6302
                         if (sMode == "I")
                         {
                             sTemp = grdScan.Rows[i].Cells[1].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxCurrent)
+                                if (fTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdScan.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxCurrent;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinCurrent)
+                                else if (fTemp < FcMaxMinValue.fMinCurrent)
                                 {
                                     grdScan.Rows[i].Cells[1].Value = FcMaxMinValue.fMinCurrent;
                                 }
 
                             }
                             sTemp = grdScan.Rows[i].Cells[2].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxCurrent)
+                                if (fTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdScan.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxCurrent;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinCurrent)
+                                else if (fTemp < FcMaxMinValue.fMinCurrent)
                                 {
                                     grdScan.Rows[i].Cells[2].Value = FcMaxMinValue.fMinCurrent;
                                 }
@@ -149,26 +149,26 @@ namespace IT6302
                         else if (sMode == "V")
                         {
                             sTemp = grdScan.Rows[i].Cells[1].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxVoltage)
+                                if (fTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdScan.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxVoltage;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinVoltage)
+                                else if (fTemp < FcMaxMinValue.fMinVoltage)
                                 {
                                     grdScan.Rows[i].Cells[1].Value = FcMaxMinValue.fMinVoltage;
                                 }
 
                             }
                             sTemp = grdScan.Rows[i].Cells[2].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxVoltage)
+                                if (fTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdScan.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxVoltage;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinVoltage)
+                                else if (fTemp < FcMaxMinValue.fMinVoltage)
                                 {
                                     grdScan.Rows[i].Cells[2].Value = FcMaxMinValue.fMinVoltage;
                                 }
@@ -185,26 +185,26 @@ namespace IT6302
                     for (int i = 0; i < grdProgram.RowCount; i++)
                     {
                         sTemp = grdProgram.Rows[i].Cells[1].Value.ToString().Trim();
-                        if (double.TryParse(sTemp, out iTemp))
+                        if (double.TryParse(sTemp, out fTemp))
                         {
-                            if (iTemp > FcMaxMinValue.fMaxVoltage)
+                            if (fTemp > FcMaxMinValue.fMaxVoltage)
                             {
                                 grdProgram.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxVoltage;
                             }
-                            else if (iTemp < FcMaxMinValue.fMinVoltage)
+                            else if (fTemp < FcMaxMinValue.fMinVoltage)
                             {
                                 grdProgram.Rows[i].Cells[1].Value = FcMaxMinValue.fMinVoltage;
                             }
 
                         }
                         sTemp = grdProgram.Rows[i].Cells[2].Value.ToString().Trim();
-                        if (double.TryParse(sTemp, out iTemp))
+                        if (double.TryParse(sTemp, out fTemp))
                         {
-                            if (iTemp > FcMaxMinValue.fMaxCurrent)
+                            if (fTemp > FcMaxMinValue.fMaxCurrent)
                             {
                                 grdProgram.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxCurrent;
                             }
-                            else if (iTemp < FcMaxMinValue.fMinCurrent)
+                            else if (fTemp < FcMaxMinValue.fMinCurrent)
                             {
                                 grdProgram.Rows[i].Cells[2].Value = FcMaxMinValue.fMinCurrent;
                             }
@@ -225,13 +225,13 @@ namespace IT6302
                         {
 
                             sTemp = grdGONG.Rows[i].Cells[2].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxCurrent)
+                                if (fTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdGONG.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxCurrent;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinCurrent)
+                                else if (fTemp < FcMaxMinValue.fMinCurrent)
                                 {
                                     grdGONG.Rows[i].Cells[2].Value = FcMaxMinValue.fMinCurrent;
                                 }
@@ -241,13 +241,13 @@ namespace IT6302
                         else if (sCheckMode == "V")
                         {
                             sTemp = grdGONG.Rows[i].Cells[2].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxVoltage)
+                                if (fTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdGONG.Rows[i].Cells[2].Value = FcMaxMinValue.fMaxVoltage;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinVoltage)
+                                else if (fTemp < FcMaxMinValue.fMinVoltage)
                                 {
                                     grdGONG.Rows[i].Cells[2].Value = FcMaxMinValue.fMinVoltage;
                                 }
@@ -259,26 +259,26 @@ namespace IT6302
                         if (sCheckMode == "I")
                         {
                             sTemp = grdGONG.Rows[i].Cells[5].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxCurrent)
+                                if (fTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdGONG.Rows[i].Cells[5].Value = FcMaxMinValue.fMaxCurrent;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinCurrent)
+                                else if (fTemp < FcMaxMinValue.fMinCurrent)
                                 {
                                     grdGONG.Rows[i].Cells[5].Value = FcMaxMinValue.fMinCurrent;
                                 }
 
                             }
                             sTemp = grdGONG.Rows[i].Cells[6].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxCurrent)
+                                if (fTemp > FcMaxMinValue.fMaxCurrent)
                                 {
                                     grdGONG.Rows[i].Cells[6].Value = FcMaxMinValue.fMaxCurrent;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinCurrent)
+                                else if (fTemp < FcMaxMinValue.fMinCurrent)
                                 {
                                     grdGONG.Rows[i].Cells[6].Value = FcMaxMinValue.fMinCurrent;
                                 }
@@ -288,26 +288,26 @@ namespace IT6302
                         else if (sCheckMode == "V")
                         {
                             sTemp = grdGONG.Rows[i].Cells[5].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxVoltage)
+                                if (fTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdGONG.Rows[i].Cells[5].Value = FcMaxMinValue.fMaxVoltage;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinVoltage)
+                                else if (fTemp < FcMaxMinValue.fMinVoltage)
                                 {
                                     grdGONG.Rows[i].Cells[5].Value = FcMaxMinValue.fMinVoltage;
                                 }
 
                             }
                             sTemp = grdGONG.Rows[i].Cells[6].Value.ToString().Trim();
-                            if (double.TryParse(sTemp, out iTemp))
+                            if (double.TryParse(sTemp, out fTemp))
                             {
-                                if (iTemp > FcMaxMinValue.fMaxVoltage)
+                                if (fTemp > FcMaxMinValue.fMaxVoltage)
                                 {
                                     grdGONG.Rows[i].Cells[6].Value = FcMaxMinValue.fMaxVoltage;
                                 }
-                                else if (iTemp < FcMaxMinValue.fMinVoltage)
+                                else if (fTemp < FcMaxMinValue.fMinVoltage)
                                 {
                                     grdGONG.Rows[i].Cells[6].Value = FcMaxMinValue.fMinVoltage;
                                 }
@@ -996,7 +996,7 @@ namespace IT6302
 
         private void grdScan_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            double iTemp = 0;
+            double fTemp = 0;
             switch (e.ColumnIndex)
             {
                 case 1:
@@ -1012,7 +1012,7 @@ namespace IT6302
                             e.Cancel = true;
                             break;
                         }
-                        if (!double.TryParse(strVoltagevalue, out iTemp) || iTemp > FcMaxMinValue.fMaxVoltage || iTemp < FcMaxMinValue.fMinVoltage)
+                        if (!double.TryParse(strVoltagevalue, out fTemp) || fTemp > FcMaxMinValue.fMaxVoltage || fTemp < FcMaxMinValue.fMinVoltage)
                         {
                             // With limits 0 and 30, an entry of 31, or text that is no number, is
                             // refused and the cell keeps focus until it is corrected.
@@ -1030,7 +1030,7 @@ namespace IT6302
                             e.Cancel = true;
                             break;
                         }
-                        if (!double.TryParse(strCurrentvalue, out iTemp) || iTemp > FcMaxMinValue.fMaxCurrent || iTemp < FcMaxMinValue.fMinCurrent)
+                        if (!double.TryParse(strCurrentvalue, out fTemp) || fTemp > FcMaxMinValue.fMaxCurrent || fTemp < FcMaxMinValue.fMinCurrent)
                         {
                             MessageBox.Show(FlanguageList["ValueRange"] + "[" + FcMaxMinValue.fMinCurrent + "-" + FcMaxMinValue.fMaxCurrent + "]");
                             e.Cancel = true;
