@@ -341,7 +341,7 @@ namespace IT6302
                 iRet = IteVirtualLayerClass.ItePow_GetOutputState(FiHardwareAddr, buff);
                 if (iRet == 1)
                 {
-                    sTemp = System.Text.Encoding.Default.GetString(buff, 0, 255);
+                    sTemp = Encoding.Default.GetString(buff, 0, buff.Length);
                     sTemp = sTemp.Trim('\0');
                     // The reply is compared after stripping NULs from the 255-byte buffer;
                     // anything but exactly "1" plus a newline shows the output as off.

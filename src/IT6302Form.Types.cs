@@ -7,7 +7,7 @@ using DevComponents.DotNetBar;
 
 namespace IT6302
 {
-    public partial class IT6302Form : System.Windows.Forms.Form
+    public partial class IT6302Form : Form
     {
         private delegate void UpdateSetValue(int iMode, double fV, double fA);
         private delegate void UpdateMeterValue();
@@ -22,7 +22,7 @@ namespace IT6302
         /// Starts signalled and auto-resets, so one WaitOne passes and recloses the gate. The
         /// holder must call Set afterwards or every later waiter blocks. Any thread can call Set.
         /// </summary>
-        public static System.Threading.EventWaitHandle LockSession = new System.Threading.EventWaitHandle(true, System.Threading.EventResetMode.AutoReset);
+        public static EventWaitHandle LockSession = new EventWaitHandle(true, EventResetMode.AutoReset);
     }
 
     /// <summary>

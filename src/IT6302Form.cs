@@ -10,7 +10,7 @@ namespace IT6302
     using System.Windows.Forms;
     using System.Xml;
 
-    public partial class IT6302Form : System.Windows.Forms.Form
+    public partial class IT6302Form : Form
     {
         /// <summary>
         /// Pressing the button toggles the run state. A Magenta color table is how a running
@@ -340,7 +340,7 @@ namespace IT6302
                 XmlElement cValue;
                 // Eight voltage and eight current presets are written, although only four hotkey
                 // buttons are labelled on load.
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < this.FSetParamter.fHotKeyV.Length; i++)
                 {
                     cValue = doc.CreateElement("Value");
                     // Numbers are written with culture-sensitive ToString. A file saved under a
@@ -351,7 +351,7 @@ namespace IT6302
                 }
                 xmlHotKey.AppendChild(xmlHotKeyV);
                 XmlElement xmlHotKeyA = doc.CreateElement("A");
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < this.FSetParamter.fHotKeyA.Length; i++)
                 {
                     cValue = doc.CreateElement("Value");
                     cValue.SetAttribute("Value", this.FSetParamter.fHotKeyA[i].ToString());
