@@ -10,7 +10,7 @@ using Xunit;
 
 namespace IT6302.Tests
 {
-    /// <summary>One test for each job of shared/JOBS.md, on the simulated instrument.</summary>
+    /// <summary>One test for each job the program offers, on the simulated instrument.</summary>
     public class JobTests
     {
         internal static List<double> Record(AxiKnobX knob)
@@ -26,7 +26,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job01_StartShowsTheLanguageTextsWithOnlyOnLineEnabled()
+        public void StartShowsTheLanguageTextsWithOnlyOnLineEnabled()
         {
             using (FormDriver d = new FormDriver())
             {
@@ -41,7 +41,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job02_OnLineReadsTheLimitsAndUnlocksThePanels()
+        public void OnLineReadsTheLimitsAndUnlocksThePanels()
         {
             FormDriver.ResetSim("12", "2");
             using (FormDriver d = new FormDriver())
@@ -59,7 +59,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job03_LiveReadingsShowVoltageCurrentPlotsAndLights()
+        public void LiveReadingsShowVoltageCurrentPlotsAndLights()
         {
             FormDriver.ResetSim("2", "1");
             using (FormDriver d = new FormDriver())
@@ -79,7 +79,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job04_TheSwitchTurnsTheOutputOnAndOff()
+        public void TheSwitchTurnsTheOutputOnAndOff()
         {
             FormDriver.ResetSim();
             using (FormDriver d = new FormDriver())
@@ -94,7 +94,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job05_KnobsSetVoltageByKeyAndCurrentByDrag()
+        public void KnobsSetVoltageByKeyAndCurrentByDrag()
         {
             FormDriver.ResetSim("1", "1");
             using (FormDriver d = new FormDriver())
@@ -115,7 +115,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job06_HotKeysApplyOnLeftClickAndEditOnRightClickWithinTheRange()
+        public void HotKeysApplyOnLeftClickAndEditOnRightClickWithinTheRange()
         {
             FormDriver.ResetSim("0", "0.5");
             using (FormDriver d = new FormDriver())
@@ -139,7 +139,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job07_ClearProtectClearsATrippedProtection()
+        public void ClearProtectClearsATrippedProtection()
         {
             FormDriver.ResetSim("2", "1");
             using (FormDriver d = new FormDriver())
@@ -157,7 +157,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job08_ScanSweepsTheSelectedRowAndStopsOnRunAgain()
+        public void ScanSweepsTheSelectedRowAndStopsOnRunAgain()
         {
             FormDriver.ResetSim();
             using (FormDriver d = new FormDriver())
@@ -197,7 +197,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job09_ProgramStepsAreNumberedRunOnceAndGoThroughExportAndImport()
+        public void ProgramStepsAreNumberedRunOnceAndGoThroughExportAndImport()
         {
             FormDriver.ResetSim();
             using (FormDriver d = new FormDriver())
@@ -238,7 +238,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job10_GoNgJudgesEachStepAndGoesThroughExportAndImport()
+        public void GoNgJudgesEachStepAndGoesThroughExportAndImport()
         {
             FormDriver.ResetSim("0", "1");
             using (FormDriver d = new FormDriver())
@@ -282,7 +282,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job11_SaveParamterThenLoadParamterGivesBackTheWholeSetup()
+        public void SaveParamterThenLoadParamterGivesBackTheWholeSetup()
         {
             FormDriver.ResetSim();
             using (FormDriver d = new FormDriver())
@@ -326,7 +326,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job12_PlotMenusResumeZoomOutZoomInAndBoxZoom()
+        public void PlotMenusResumeZoomOutZoomInAndBoxZoom()
         {
             FormDriver.ResetSim();
             using (FormDriver d = new FormDriver())
@@ -360,7 +360,7 @@ namespace IT6302.Tests
         }
 
         [Fact]
-        public void Job13_OffLineAndClosingStopTheRunsAndReturnToLocal()
+        public void OffLineAndClosingStopTheRunsAndReturnToLocal()
         {
             FormDriver.ResetSim();
             using (FormDriver d = new FormDriver())
